@@ -25,7 +25,7 @@ namespace CALRITRA.Belraren.TAI
                 if (!serialiseurs.TryGetValue(type, out serialiseur))
                 {
                     Type[] derives = typeof(Definition).Assembly.GetTypes()
-                        .Where(t => !t.IsAbstract && t.IsPublic && (t.IsSubclassOf(typeof(ProceduresTraitement.Action))))
+                        .Where(t => !t.IsAbstract && t.IsPublic && (t.IsSubclassOf(typeof(ProceduresTraitement.Action)) || t.IsSubclassOf(typeof(ProceduresTraitement.Variable))))
                         .ToArray();
                     serialiseur = new XmlSerializer(type, derives);
                     serialiseurs.Add(type, serialiseur);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Mail;
 
 namespace CALRITRA.Belraren.TAI
 {
@@ -28,6 +29,7 @@ namespace CALRITRA.Belraren.TAI
             ServeursFTP = new Dictionary<string, ServeurFTP>(StringComparer.OrdinalIgnoreCase);
             SourcesDonnees = new Dictionary<string, SourceDonnees>(StringComparer.OrdinalIgnoreCase);
             AuthorizedUsers = new Users();
+            Constantes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             appliquer(new Parametres());
         }
 
@@ -140,6 +142,7 @@ namespace CALRITRA.Belraren.TAI
             ServeursSMTP = Definition.ChargerDossier<ServeurSMTP>(DossierProcedures, ExtensionFichierServeurSMTP, (s, nom) => s.Nom = nom);
             ServeursFTP = Definition.ChargerDossier<ServeurFTP>(DossierProcedures, ExtensionFichierServeurFTP, (s, nom) => s.Nom = nom);
             SourcesDonnees = Definition.ChargerDossier<SourceDonnees>(DossierProcedures, ExtensionFichierSourceDonnees, (s, nom) => s.Nom = nom);
+            ChargerConstantes();
             LoadAuthorizedUsers();
             InitializedAt = DateTime.Now;
         }
@@ -148,6 +151,37 @@ namespace CALRITRA.Belraren.TAI
         public static void ChargerProceduresTraitement()
         {
             ProceduresTraitement = Definition.ChargerDossier<ProcedureTraitement>(DossierProcedures, ExtensionFichierProcedureTraitement, (p, nom) => p.Nom = nom);
+        }
+
+        /// <summary>Les constantes partagées par les procédures, utilisables comme des variables.</summary>
+        public static Dictionary<string, string> Constantes { get; private set; }
+
+        private static string fichierConstantes
+        {
+            get { return Path.Combine(Dossier, "Constantes.xml"); }
+        }
+
+        public static void ChargerConstantes()
+        {
+            Dictionary<string, string> constantes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (File.Exists(fichierConstantes))
+            {
+                foreach (Constante constante in Definition.Charger<List<Constante>>(fichierConstantes))
+                {
+                    constantes[constante.Nom] = constante.Valeur;
+                }
+            }
+            Constantes = constantes;
+        }
+
+        public static void SauverConstantes()
+        {
+            List<Constante> constantes = new List<Constante>();
+            foreach (KeyValuePair<string, string> constante in Constantes)
+            {
+                constantes.Add(new Constante { Nom = constante.Key, Valeur = constante.Value });
+            }
+            Definition.Sauver(constantes, fichierConstantes);
         }
 
         #endregion
@@ -171,6 +205,7 @@ namespace CALRITRA.Belraren.TAI
                     if (procedure.Active && (travail.ProceduresCibles.Count == 0 || travail.ProceduresCibles.Contains(procedure.Nom)))
                     {
                         procedure.Executer(travail);
+                        EnvoyerAlerte(procedure, travail, procedure.DerniersDocuments);
                         if (procedure.DerniereErreur != null && erreur == null)
                         {
                             erreur = procedure.DerniereErreur;
@@ -199,6 +234,36 @@ namespace CALRITRA.Belraren.TAI
                 Definition.Sauver(erreur, Path.Combine(dossier, nomBase + ExtensionFichierErreur));
                 TravailImpression.DeplacerFichiers(dossier, nomBase, DossierErreurs);
             }
+        }
+
+        /// <summary>
+        /// Envoie l'alerte de fin d'exécution d'une procédure qui n'a traité aucun document, par
+        /// le serveur SMTP des alertes, de l'expéditeur aux destinataires (séparés par des
+        /// points-virgules) des paramètres. Vrai si un message est parti.
+        /// </summary>
+        public static bool EnvoyerAlerte(ProcedureTraitement procedure, TravailImpression travail, int documents)
+        {
+            if (documents > 0 || NomServeurSMTPAlertes == "" || ExpediteurAlertes == "" || DestinatairesAlertes == "")
+            {
+                return false;
+            }
+            using (MailMessage message = new MailMessage())
+            {
+                message.From = new MailAddress(ExpediteurAlertes);
+                foreach (string destinataire in DestinatairesAlertes.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    message.To.Add(destinataire.Trim());
+                }
+                message.Subject = "Valvavik TAI : alerte de la procédure " + procedure.Nom;
+                message.Body = "La procédure de traitement " + procedure.Nom + " n'a traité aucun document du travail d'impression "
+                    + travail.Nom + " du " + travail.DateHeure.ToString("dd/MM/yyyy HH:mm:ss") + " (utilisateur : " + travail.Utilisateur + ")."
+                    + (procedure.DerniereErreur == null ? "" : Environment.NewLine + "Erreur : " + procedure.DerniereErreur.MessageErreur);
+                using (SmtpClient client = ServeursSMTP[NomServeurSMTPAlertes].CreateSmtpClient())
+                {
+                    client.Send(message);
+                }
+            }
+            return true;
         }
 
         #endregion

@@ -14,6 +14,15 @@ namespace CALRITRA.Belraren.TAI
         public ActualPrintingMode ActualPrinting;
     }
 
+    /// <summary>Une constante partagée par les procédures.</summary>
+    public class Constante
+    {
+        [System.Xml.Serialization.XmlAttribute]
+        public string Nom;
+        [System.Xml.Serialization.XmlText]
+        public string Valeur;
+    }
+
     /// <summary>Le mode d'impression : les étapes d'impression impriment réellement ou non.</summary>
     public enum ActualPrintingMode
     {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
+using CALRITRA.Belraren.TAI.ProceduresTraitement;
 
 namespace CALRITRA.Belraren.TAI
 {
@@ -45,7 +47,10 @@ namespace CALRITRA.Belraren.TAI
         {
             Nom = "";
             Description = "";
+            NomTravailImpressionModele = "";
             Actions = new List<ProceduresTraitement.Action>();
+            Variables = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
+            ConditionsNouveauDocument = new List<Condition>();
         }
 
         /// <summary>Le nom de la procédure : le nom de son fichier de définition.</summary>
@@ -53,7 +58,51 @@ namespace CALRITRA.Belraren.TAI
         public string Nom { get; set; }
         public string Description { get; set; }
         public bool Active { get; set; }
+        /// <summary>Le travail modèle (nom de base dans le dossier des modèles) de la conception.</summary>
+        public string NomTravailImpressionModele { get; set; }
         public List<ProceduresTraitement.Action> Actions { get; set; }
+
+        /// <summary>
+        /// Où commence un document : à une page où l'une de ces conditions est vérifiée (par
+        /// exemple « Client change ») ; sans condition, le travail entier est un document.
+        /// </summary>
+        public List<Condition> ConditionsNouveauDocument { get; set; }
+
+        /// <summary>Les variables, par nom.</summary>
+        [XmlIgnore]
+        public Dictionary<string, Variable> Variables { get; private set; }
+
+        /// <summary>Les variables telles qu'elles sont écrites dans la définition.</summary>
+        [XmlArray("Variables")]
+        public Variable[] ListeVariables
+        {
+            get { return VariablesOrdonnees.ToArray(); }
+            set
+            {
+                Variables.Clear();
+                foreach (Variable variable in value)
+                {
+                    Variables.Add(variable.Nom, variable);
+                }
+            }
+        }
+
+        /// <summary>Les variables dans leur ordre d'évaluation.</summary>
+        [XmlIgnore]
+        public IEnumerable<Variable> VariablesOrdonnees
+        {
+            get { return Variables.Values.OrderBy(v => v.NumeroOrdre).ToList(); }
+        }
+
+        /// <summary>Crée une variable de cette nature, la dernière dans l'ordre, et l'ajoute.</summary>
+        public Variable CreerVariable(NatureVariable nature, string nom)
+        {
+            Variable variable = nature == NatureVariable.SortieTexte ? (Variable)new VariableSortieTexte() : new VariableDictionaryTextFile();
+            variable.Nom = nom;
+            variable.NumeroOrdre = Variables.Count == 0 ? 1 : Variables.Values.Max(v => v.NumeroOrdre) + 1;
+            Variables.Add(nom, variable);
+            return variable;
+        }
 
         /// <summary>Charge la définition ; le nom est celui du fichier, sans son extension.</summary>
         public void ChargerDefinition(string cheminFichier)
@@ -62,7 +111,10 @@ namespace CALRITRA.Belraren.TAI
             Nom = Path.GetFileNameWithoutExtension(cheminFichier);
             Description = definition.Description ?? "";
             Active = definition.Active;
+            NomTravailImpressionModele = definition.NomTravailImpressionModele ?? "";
             Actions = definition.Actions;
+            Variables = definition.Variables;
+            ConditionsNouveauDocument = definition.ConditionsNouveauDocument;
         }
 
         /// <summary>Écrit la définition dans son fichier du dossier des procédures.</summary>

@@ -84,6 +84,15 @@ namespace CALRITRA.Belraren.TAI
         /// <summary>Lit la page suivante (la première au premier appel) ; null après la dernière.</summary>
         public Page LirePage()
         {
+            return LirePage(true);
+        }
+
+        /// <summary>
+        /// Lit la page suivante ; avecDonnees dit si la page garde son métafichier (Donnees), ses
+        /// sorties de texte étant toujours lues.
+        /// </summary>
+        public Page LirePage(bool avecDonnees)
+        {
             if (donnees == null)
             {
                 donnees = new FileStream(chemin(dossier, ".emf"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
@@ -102,7 +111,13 @@ namespace CALRITRA.Belraren.TAI
             {
                 return null;
             }
-            return new Page(page);
+            return new Page(page, avecDonnees);
+        }
+
+        /// <summary>Revient au début : la lecture suivante rend la première page.</summary>
+        public void AllerAuDebut()
+        {
+            Dispose();
         }
 
         private int lire(byte[] tampon, int debut, int nombre)

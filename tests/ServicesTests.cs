@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using Xunit;
@@ -26,6 +27,28 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             public void Demarrer() { OnStart(new string[0]); }
             public void Arreter() { OnStop(); }
+            public void Commande(int commande) { OnCustomCommand(commande); }
+        }
+
+        private class EtapeSansMemoire : CALRITRA.Belraren.TAI.ProceduresTraitement.Action
+        {
+            public override CALRITRA.Belraren.TAI.ProceduresTraitement.NatureAction Nature
+            {
+                get { return CALRITRA.Belraren.TAI.ProceduresTraitement.NatureAction.DotNetCode; }
+            }
+
+            public override void Executer(CALRITRA.Belraren.TAI.ProceduresTraitement.DocumentEnCours document)
+            {
+                throw new OutOfMemoryException();
+            }
+        }
+
+        private static void attendre(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(50);
+            }
         }
 
         private static T appeler<T>(Func<IServerService, T> appel)
@@ -98,6 +121,63 @@ namespace CALRITRA.Belraren.TAI.Tests
 
             Assert.True(Moteur.InitializedAt > avant);
             Assert.True(Moteur.ProceduresTraitement.ContainsKey("Nouvelle"));
+        }
+
+        [Fact]
+        public void J20_LeDossierTemporaireGardeLesTravauxLesPlusRecents()
+        {
+            File.WriteAllText(Moteur.FichierParametres, "<Parametres><TailleDossierTemporaire>2</TailleDossierTemporaire></Parametres>");
+            foreach (string nom in new[] { "A", "B", "C" })
+            {
+                File.WriteAllText(Path.Combine(Moteur.DossierTemporaire, nom + ".inf"), "Nom=" + nom);
+                File.WriteAllText(Path.Combine(Moteur.DossierTemporaire, nom + ".emf"), "x");
+                Thread.Sleep(30);
+            }
+            ServiceTraitementEssai service = new ServiceTraitementEssai();
+
+            service.Demarrer();
+            attendre(() => Directory.GetFiles(Moteur.DossierTemporaire).Length < 6);
+            service.Arreter();
+
+            Assert.Equal(new[] { "B.emf", "B.inf", "C.emf", "C.inf" }, Directory.GetFiles(Moteur.DossierTemporaire).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void J21_129Puis130RechargentEtRelancentUnPassage()
+        {
+            string sorties = Path.Combine(essai.Racine, "Sorties");
+            Directory.CreateDirectory(sorties);
+            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
+                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            ServiceTraitementEssai service = new ServiceTraitementEssai();
+            service.Demarrer();
+            attendre(() => Moteur.InitializedAt.Year > 1900);
+            Thread.Sleep(200);
+            File.Copy(TraitementTests.Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
+            TraitementTests.DeposerExemple();
+
+            service.Commande(129);
+            service.Commande(130);
+            attendre(() => File.Exists(Path.Combine(Moteur.DossierTemporaire, "Exemple.inf")));
+            service.Arreter();
+
+            Assert.True(File.Exists(Path.Combine(sorties, "MARTIN.txt")));
+        }
+
+        [Fact]
+        public void J21_UnManqueDeMemoireArreteLeServiceEnEchec()
+        {
+            File.Copy(TraitementTests.Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
+            ServiceTraitementEssai service = new ServiceTraitementEssai();
+            service.Demarrer();
+            attendre(() => Moteur.ProceduresTraitement.ContainsKey("Factures"));
+            Moteur.ProceduresTraitement["Factures"].Actions.Insert(0, new EtapeSansMemoire());
+            TraitementTests.DeposerExemple();
+
+            service.Commande(130);
+            attendre(() => service.ExitCode == -1);
+
+            Assert.Equal(-1, service.ExitCode);
         }
 
         [Fact]

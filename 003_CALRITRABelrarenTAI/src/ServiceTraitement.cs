@@ -325,8 +325,8 @@ namespace CALRITRA.Belraren.TAI
             // A pageFrom of 0 omits the document line and describes the whole print job.
             return 
                 Environment.NewLine + "Procédure : " + procedure.Nom +
-                Environment.NewLine + "Travail dimpression : " + printJob.Nom + " du " + printJob.DateHeure.ToString("dd/MM/yyyy HH:mm:ss") + 
-                    " (utilisateur : " + printJob.Utilisateur + " " + (printJob.Signature != "" ? ", signature : " + printJob.Signature : ").") +
+                Environment.NewLine + "Travail d'impression : " + printJob.Nom + " du " + printJob.DateHeure.ToString("dd/MM/yyyy HH:mm:ss") + 
+                    " (utilisateur : " + printJob.Utilisateur + (printJob.Signature != "" ? ", signature : " + printJob.Signature : "") + ")." +
                 (pageFrom == 0 ? "" : Environment.NewLine + "Document : page " + pageFrom.ToString() + " à " + pageTo.ToString() + ".");
         }
 
@@ -406,7 +406,7 @@ namespace CALRITRA.Belraren.TAI
 
         private void procedure_ActionEnded(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, ProceduresTraitement.Action action)
         {
-            logDocumentInProgress.Add(new DataEventLogProcess("Action terminée aves succès"));
+            logDocumentInProgress.Add(new DataEventLogProcess("Action terminée avec succès"));
         }
 
         private void procedure_ActionError(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, ProceduresTraitement.Action action, Exception exception, List<KeyValuePair<String, String>> variables)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace CALRITRA.Belraren.TAI.ProceduresTraitement
@@ -8,6 +9,7 @@ namespace CALRITRA.Belraren.TAI.ProceduresTraitement
         protected Action()
         {
             Description = "";
+            Conditions = new List<Condition>();
         }
 
         /// <summary>La nature de l'étape, fixée par sa classe.</summary>
@@ -15,6 +17,11 @@ namespace CALRITRA.Belraren.TAI.ProceduresTraitement
         public abstract NatureAction Nature { get; }
         public string Description { get; set; }
         public HandlingActionError HandlingError { get; set; }
+        /// <summary>L'étape n'est exécutée que si toutes ses conditions sont vérifiées.</summary>
+        public List<Condition> Conditions { get; set; }
+
+        /// <summary>Exécute l'étape sur le document en cours ; une exception dit son échec.</summary>
+        public abstract void Executer(DocumentEnCours document);
 
         /// <summary>Le nom affiché de l'étape, celui de sa nature.</summary>
         public override string ToString()
