@@ -318,8 +318,8 @@ namespace CALRITRA.Belraren.TAI
     {
       if (jgexTravauxErreurs.Row >= 0)
       {
-        ShowError T = new ShowError ((string)jgexTravauxErreurs.GetRow().Cells[9].Value,
-                                     (string)jgexTravauxErreurs.GetRow().Cells[10].Value);
+        ShowError T = new ShowError ((string)jgexTravauxErreurs.GetRow().Cells[4].Value,
+                                     (string)jgexTravauxErreurs.GetRow().Cells[5].Value);
         T.ShowDialog();
         T.Close();
         T.Dispose();

@@ -345,7 +345,7 @@ namespace CALRITRA.Belraren.TAI
             // cmdApercu
             // 
             this.cmdApercu.Checked = Janus.Windows.UI.InheritableBoolean.True;
-            this.cmdApercu.CommandType = CommandType.ToggleButton;
+            this.cmdApercu.CommandType = Janus.Windows.UI.CommandBars.CommandType.ToggleButton;
             this.cmdApercu.Image = ((Image)(resources.GetObject("cmdApercu.Image")));
             this.cmdApercu.Key = "Apercu";
             this.cmdApercu.Name = "cmdApercu";
@@ -376,7 +376,7 @@ namespace CALRITRA.Belraren.TAI
             // 
             // Separator1
             // 
-            Separator1.CommandType = CommandType.Separator;
+            Separator1.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             Separator1.Key = "Separator";
             Separator1.Name = "Separator1";
             // 
@@ -479,7 +479,7 @@ namespace CALRITRA.Belraren.TAI
             // 
             // Separator6
             // 
-            Separator6.CommandType = CommandType.Separator;
+            Separator6.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             Separator6.Key = "Separator";
             Separator6.Name = "Separator6";
             // 
@@ -492,7 +492,7 @@ namespace CALRITRA.Belraren.TAI
             // 
             // Separator2
             // 
-            this.Separator2.CommandType = CommandType.Separator;
+            this.Separator2.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator2.Key = "Separator";
             this.Separator2.Name = "Separator2";
             // 
@@ -505,7 +505,7 @@ namespace CALRITRA.Belraren.TAI
             // 
             // Separator3
             // 
-            this.Separator3.CommandType = CommandType.Separator;
+            this.Separator3.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator3.Key = "Separator";
             this.Separator3.Name = "Separator3";
             // 
@@ -516,7 +516,7 @@ namespace CALRITRA.Belraren.TAI
             // 
             // Separator5
             // 
-            this.Separator5.CommandType = CommandType.Separator;
+            this.Separator5.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
             this.Separator5.Key = "Separator";
             this.Separator5.Name = "Separator5";
             // 
