@@ -49,10 +49,11 @@ namespace CALRITRA.Belraren.TAI
         ppjSelectionTravailModele.Zoom = vValeurEntiere;
       if (int.TryParse(vContexte.Restaurer(splcSelectionTravailModele.Name, false), out vValeurEntiere))
         splcSelectionTravailModele.SplitterDistance = vValeurEntiere;
+      // Selecting a row copies its name into the box, so the name given by the caller (empty
+      // for a new model) is put back after the listing.
+      string vNom = txtNom.Text;
       listerDossierModeles();
-      // Selecting a row copies its name into the box, so clearing it after the listing makes the
-      // dialog open with an empty name.
-      txtNom.Text = "";
+      txtNom.Text = vNom;
     }
     private void NomModele_FormClosing(object sender, FormClosingEventArgs e)
     {
