@@ -36,9 +36,9 @@ namespace CALRITRA.Belraren.TAI
                         if (fichier.Exists)
                         {
                             // The working folder is the parent of the file's folder; a file at a
-                            // drive root has no backslash in its folder name and makes Remove
+                            // drive root has no separator in its folder name and makes Remove
                             // throw.
-                            Moteur.Dossier = fichier.DirectoryName.Remove(fichier.DirectoryName.LastIndexOf('\\'));
+                            Moteur.Dossier = fichier.DirectoryName.Remove(fichier.DirectoryName.LastIndexOfAny(new char[] { '\\', '/' }));
                             Application.Run(new ConcepteurProcedureTraitement(args[0]));
                         }
                     }
