@@ -94,6 +94,25 @@ namespace CALRITRA.Belraren.TAI
             get { return Variables.Values.OrderBy(v => v.NumeroOrdre).ToList(); }
         }
 
+        /// <summary>Crée une étape de cette nature et l'ajoute à la fin des étapes.</summary>
+        public ProceduresTraitement.Action CreerAction(NatureAction nature)
+        {
+            foreach (Type type in typeof(ProceduresTraitement.Action).Assembly.GetTypes())
+            {
+                if (type.IsSubclassOf(typeof(ProceduresTraitement.Action)) && !type.IsAbstract && type.IsPublic)
+                {
+                    ProceduresTraitement.Action action = (ProceduresTraitement.Action)Activator.CreateInstance(type);
+                    if (action.Nature == nature)
+                    {
+                        action.ProcedureTraitement = this;
+                        Actions.Add(action);
+                        return action;
+                    }
+                }
+            }
+            throw new ArgumentException("Aucune étape n'est de nature " + nature + ".");
+        }
+
         /// <summary>Crée une variable de cette nature, la dernière dans l'ordre, et l'ajoute.</summary>
         public Variable CreerVariable(NatureVariable nature, string nom)
         {
@@ -113,6 +132,10 @@ namespace CALRITRA.Belraren.TAI
             Active = definition.Active;
             NomTravailImpressionModele = definition.NomTravailImpressionModele ?? "";
             Actions = definition.Actions;
+            foreach (ProceduresTraitement.Action action in Actions)
+            {
+                action.ProcedureTraitement = this;
+            }
             Variables = definition.Variables;
             ConditionsNouveauDocument = definition.ConditionsNouveauDocument;
         }

@@ -17,6 +17,9 @@ namespace CALRITRA.Belraren.TAI.ProceduresTraitement
         public abstract NatureAction Nature { get; }
         public string Description { get; set; }
         public HandlingActionError HandlingError { get; set; }
+        /// <summary>La procédure qui contient l'étape.</summary>
+        [XmlIgnore]
+        public ProcedureTraitement ProcedureTraitement { get; set; }
         /// <summary>L'étape n'est exécutée que si toutes ses conditions sont vérifiées.</summary>
         public List<Condition> Conditions { get; set; }
 

@@ -28,13 +28,8 @@ namespace CALRITRA.Belraren.TAI.ProceduresTraitement
         public bool SilentlyFail { get; set; }
         public List<Tampon> Tampons { get; set; }
 
-        /// <summary>La procédure de l'étape (celle de sa dernière exécution).</summary>
-        [XmlIgnore]
-        public ProcedureTraitement ProcedureTraitement { get; set; }
-
         public override void Executer(DocumentEnCours document)
         {
-            ProcedureTraitement = document.Procedure;
             try
             {
                 string source = document.Remplacer(Source);
