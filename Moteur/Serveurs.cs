@@ -1,3 +1,7 @@
+using System;
+using System.Data.Common;
+using System.Data.Odbc;
+using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
@@ -76,6 +80,17 @@ namespace CALRITRA.Belraren.TAI
         public TypeSourceDonnees TypeBase;
         /// <summary>La chaîne de connexion ADO.NET du fournisseur.</summary>
         public string ChaineConnexion = "";
+
+        /// <summary>Une connexion, fermée, du fournisseur de la source : ODBC ou SQL Server.</summary>
+        public DbConnection CreerConnexion()
+        {
+            switch (TypeBase)
+            {
+                case TypeSourceDonnees.Odbc: return new OdbcConnection(ChaineConnexion);
+                case TypeSourceDonnees.SqlServer: return new SqlConnection(ChaineConnexion);
+                default: throw new NotSupportedException("Fournisseur de données inconnu : " + TypeBase);
+            }
+        }
 
         public void SauverDefinition(string cheminFichier)
         {
