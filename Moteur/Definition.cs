@@ -36,7 +36,9 @@ namespace CALRITRA.Belraren.TAI
 
         internal static void Sauver(object definition, Stream flux)
         {
-            XmlWriterSettings parametres = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false), CloseOutput = false };
+            // Line breaks inside values are written as character references, so that a separator
+            // such as "\r\n" reads back as it was.
+            XmlWriterSettings parametres = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false), CloseOutput = false, NewLineHandling = NewLineHandling.Entitize };
             using (XmlWriter ecrivain = XmlWriter.Create(flux, parametres))
             {
                 serialiseur(definition.GetType()).Serialize(ecrivain, definition);
@@ -53,7 +55,10 @@ namespace CALRITRA.Belraren.TAI
 
         internal static T Charger<T>(Stream flux)
         {
-            return (T)serialiseur(typeof(T)).Deserialize(flux);
+            // Whitespace is kept, so that a value made of whitespace only (a tab separator)
+            // reads back as it was.
+            XmlTextReader lecteur = new XmlTextReader(flux) { WhitespaceHandling = WhitespaceHandling.All };
+            return (T)serialiseur(typeof(T)).Deserialize(lecteur);
         }
 
         internal static T Charger<T>(string cheminFichier)

@@ -41,6 +41,8 @@ namespace CALRITRA.Belraren.TAI
             DerniereErreur = null;
             DerniersDocuments = 0;
             List<KeyValuePair<string, string>> variables = new List<KeyValuePair<string, string>>();
+            // The values of the previous document, for the steps' CHANGE conditions.
+            Dictionary<string, object> precedentes = new Dictionary<string, object>();
             try
             {
                 ProcedureBegins?.Invoke(this, travail);
@@ -57,7 +59,9 @@ namespace CALRITRA.Belraren.TAI
                     try
                     {
                         variables = evaluer(document);
-                        if (!ModeEvaluation && executerEtapes(travail, pageDe, pageA, variables))
+                        bool echec = !ModeEvaluation && executerEtapes(travail, pageDe, pageA, variables, precedentes);
+                        precedentes = Variables.Values.ToDictionary(v => v.Nom, v => v.Valeur);
+                        if (echec)
                         {
                             continue;
                         }
@@ -165,13 +169,15 @@ namespace CALRITRA.Belraren.TAI
         }
 
         /// <summary>Exécute les étapes du document ; vrai si le document a échoué.</summary>
-        private bool executerEtapes(TravailImpression travail, int pageDe, int pageA, List<KeyValuePair<string, string>> variables)
+        private bool executerEtapes(TravailImpression travail, int pageDe, int pageA, List<KeyValuePair<string, string>> variables, Dictionary<string, object> precedentes)
         {
             ActionsBegin?.Invoke(this, travail, pageDe, pageA, variables);
             DocumentEnCours document = new DocumentEnCours(this, travail, pageDe, pageA);
             foreach (ProceduresTraitement.Action action in Actions)
             {
-                if (!action.Conditions.All(c => c.Verifier(Variables[c.OperandeGauche], Variables[c.OperandeGauche].Valeur, null)))
+                object precedente;
+                if (!action.Conditions.All(c => c.Verifier(Variables[c.OperandeGauche], Variables[c.OperandeGauche].Valeur,
+                    precedentes.TryGetValue(c.OperandeGauche, out precedente) ? precedente : null)))
                 {
                     continue;
                 }

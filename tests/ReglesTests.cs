@@ -110,6 +110,22 @@ namespace CALRITRA.Belraren.TAI.Tests
         }
 
         [Fact]
+        public void LesSeparateursFaitsDEspacesSeRelisentTelsQuels()
+        {
+            ProcedureTraitement procedure = new ProcedureTraitement { Nom = "Separateurs" };
+            VariableDictionaryTextFile variable = (VariableDictionaryTextFile)procedure.CreerVariable(NatureVariable.DictionaryTextFile, "Ville");
+            variable.KeyValueSeparator = "\t";
+            variable.KeyValuePairsSeparator = "\r\n";
+            procedure.SauverDefinition();
+
+            ProcedureTraitement relue = new ProcedureTraitement();
+            relue.ChargerDefinition(Path.Combine(Moteur.DossierProcedures, "Separateurs" + Moteur.ExtensionFichierProcedureTraitement));
+
+            Assert.Equal("\t", ((VariableDictionaryTextFile)relue.Variables["Ville"]).KeyValueSeparator);
+            Assert.Equal("\r\n", ((VariableDictionaryTextFile)relue.Variables["Ville"]).KeyValuePairsSeparator);
+        }
+
+        [Fact]
         public void LesConditionsSuiventLeTypeDeLaVariable()
         {
             Variable texte = new VariableSortieTexte { Type = TypeVariable.Texte };

@@ -60,6 +60,8 @@ namespace CALRITRA.Belraren.TAI
                         // Clone so the background image outlives the metafile and stream disposed
                         // in the finally block.
                         BackgroundImage = (Image)m.Clone();
+                        this.dossier = dossier;
+                        this.numero = numero;
                     }
                 }
             }
@@ -103,7 +105,7 @@ namespace CALRITRA.Belraren.TAI
             ClientSize = new Size(412, 567);
             Icon = Properties.Resources.ValvavikTAI;
             Name = "ApercuTravailImpression";
-            Text = "Aperçu du travail d'impresison :";
+            Text = "Aperçu du travail d'impression :";
             TopMost = true;
             FormClosing += new FormClosingEventHandler(ApercuTravailImpression_FormClosing);
             Load += new EventHandler(ApercuTravailImpression_Load);

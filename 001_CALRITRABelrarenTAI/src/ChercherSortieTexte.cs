@@ -99,7 +99,8 @@ namespace CALRITRA.Belraren.TAI
         }
         txtPage.Text = numeroPage.ToString();
 
-        // Recrée les contrôles
+        // Recrée les contrôles ; la zone choisie sur l'autre page n'est plus un choix.
+        controleSortieTexte = null;
         pnlSortiesTextes.Controls.Clear();
         pnlSortiesTextes.SuspendLayout();
 

@@ -8,9 +8,6 @@ namespace CALRITRA.Belraren.TAI
 {
     public partial class ConcepteurActionMaileva : Form
     {
-        private ProcedureTraitement procedure = null;
-        private ActionMaileva action = null;
-
         public ConcepteurActionMaileva(ProcedureTraitement procedure, int numero)
         {
             InitializeComponent();
@@ -184,7 +181,6 @@ namespace CALRITRA.Belraren.TAI
 
                 this.txtReferenceDemande.Text = this.action.ReferenceDemande;
 
-                Toolbox.SelectValue(this.cboTypeCompteRendu, this.action.TypeCompteRendu);
                 this.txtDestinataireComptesRendus.Text = this.action.DestinataireComptesRendus;
                 this.txtDestinataireNPAI.Text = this.action.DestinataireNPAI;
 
@@ -198,6 +194,8 @@ namespace CALRITRA.Belraren.TAI
                 this.txtNomBaseJournal.Text = this.action.NomBaseJournal;
                 this.gpbJournal.Enabled = this.action.NomBaseJournal.Trim() != "";
                 this.chkControleUniciteDemande.Checked = this.action.ControlerUniciteDemande;
+                // Selected after chkJournal, whose handler forces FTP_JA1, so the stored type wins.
+                Toolbox.SelectValue(this.cboTypeCompteRendu, this.action.TypeCompteRendu);
 
                 this.txtExpediteurAdresse1.Text = this.action.ExpediteurAdresse1;
                 this.txtExpediteurAdresse2.Text = this.action.ExpediteurAdresse2;
@@ -344,9 +342,10 @@ namespace CALRITRA.Belraren.TAI
 
                 this.cboHandlingError.SelectedIndex = Int16.Parse(((ProceduresTraitement.HandlingActionError)ProceduresTraitement.HandlingActionError.Stop).ToString("d"));
                 this.Text = "Création";
-                // Event handling is only switched on in the creation branch.
-                canHandleEvents = true;
             }
+            // The address-page rule is switched on only now, so loading or defaulting the values
+            // does not trigger it, in both modes.
+            canHandleEvents = true;
         }
 
 
@@ -536,12 +535,13 @@ namespace CALRITRA.Belraren.TAI
                 this.txtAdrFacEmailDestinataire,
                 "Ce champ est obligatoire pour un envoi électronique.",
                 this.tbpFacture, ref tabPosition, ref success,
-                this.txtAdrFacEmailDestinataire.Text == "" && Toolbox.GetSelectedValueAsString(this.cboAdrFacModeEnvoi) == "EMAIL"
+                this.cboMedia.SelectedIndex == 0 && this.txtAdrFacEmailDestinataire.Text == "" && Toolbox.GetSelectedValueAsString(this.cboAdrFacModeEnvoi) == "EMAIL"
             );
 
             // These flags read the Value of the bound items, not the displayed text, so variable
-            // entries like "{Nom}" never count as CHORUS, INVOICE or a market type.
-            Boolean isEnvoiChorus = Toolbox.GetSelectedValueAsString(this.cboAdrFacModeEnvoi) == "CHORUS";
+            // entries like "{Nom}" never count as CHORUS, INVOICE or a market type. The invoice is
+            // only checked for paper (index 0), the only medium whose invoice tabs are enabled.
+            Boolean isEnvoiChorus = this.cboMedia.SelectedIndex == 0 && Toolbox.GetSelectedValueAsString(this.cboAdrFacModeEnvoi) == "CHORUS";
             Boolean isTypeFactureFacture = Toolbox.GetSelectedValueAsString(this.cboAdrFacTypeFacture) == "INVOICE";
             String typeMarche = Toolbox.GetSelectedValueAsString(this.cboAdrFacTypeMarche);
             Boolean isTypeMarcheConcerne = typeMarche == "CO_CONTRACTING" || typeMarche == "SUBCONTRACTING";
@@ -588,13 +588,13 @@ namespace CALRITRA.Belraren.TAI
                 isEnvoiChorus && this.txtAdrFacSiretDestinataire.Text == ""
             );
 
-            // The leading blank item is passed to ComboBoxItem with its third argument false, like
-            // the variable entries; a null SelectedValue is treated here as no choice made.
+            // No selection and the leading blank item (Value "") both read as "", so either counts
+            // as no choice made.
             DefineError(
                 this.cboAdrFacTypeFacture,
                 txtMessageControle,
                 this.tbpFacture, ref tabPosition, ref success,
-                isEnvoiChorus && this.cboAdrFacTypeFacture.SelectedValue == null
+                isEnvoiChorus && Toolbox.GetSelectedValueAsString(this.cboAdrFacTypeFacture) == ""
             );
 
             DefineError(
@@ -650,7 +650,7 @@ namespace CALRITRA.Belraren.TAI
                 this.cboOptFacTypePaiementEmetteur,
                 txtMessageControle,
                 this.tbpFacture, ref tabPosition, ref success,
-                isEnvoiChorus && this.cboOptFacTypePaiementEmetteur.SelectedValue == null
+                isEnvoiChorus && Toolbox.GetSelectedValueAsString(this.cboOptFacTypePaiementEmetteur) == ""
             );
 
             return success;

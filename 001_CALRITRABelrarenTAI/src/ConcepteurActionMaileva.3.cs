@@ -119,8 +119,8 @@ namespace CALRITRA.Belraren.TAI
 			action.CodeClient = txtCodeClient.Text;
 			action.MotPasseClient = txtMotPasseClient.Text;
 			action.NomOperation = txtNomOperation.Text;
-			// Only index 0 maps to API. Every other index, including -1, maps to FTP.
-			action.Media = ((cboMedia.SelectedIndex == 0) ? ActionMaileva.MediaType.API : ActionMaileva.MediaType.FTP);
+			// Index 0 is paper and index 1 Digiposte, the mapping used when loading the action.
+			action.Media = ((cboMedia.SelectedIndex == 0) ? ActionMaileva.MediaType.Papier : ActionMaileva.MediaType.Digiposte);
 			action.ReferenceDemande = txtReferenceDemande.Text;
 			action.TypeCompteRendu = Toolbox.GetSelectedValueAsString(cboTypeCompteRendu);
 			action.DestinataireComptesRendus = txtDestinataireComptesRendus.Text;
@@ -151,10 +151,12 @@ namespace CALRITRA.Belraren.TAI
 			action.IdDestinataireDigiposte = txtIdDestinataireDigiposte.Text;
 			action.PrenomDestinataireDigiposte = txtPrenomDestinataireDigiposte.Text;
 			action.NomDestinataireDigiposte = txtNomDestinataireDigiposte.Text;
-			action.TypeDepotDigiposte = Toolbox.GetSelectedValueAsString(cboTypeDepotDigiposte);
+			// Free text that matches no item (a value put back by the load, or typed) is kept as it is.
+			action.TypeDepotDigiposte = (cboTypeDepotDigiposte.SelectedIndex > -1 && cboTypeDepotDigiposte.Text == cboTypeDepotDigiposte.GetItemText(cboTypeDepotDigiposte.SelectedItem)) ? Toolbox.GetSelectedValueAsString(cboTypeDepotDigiposte) : cboTypeDepotDigiposte.Text;
 			action.TitreDepotDigiposte = txtTitreDepotDigiposte.Text;
 			action.DescriptionDepotDigiposte = txtDescriptionDepotDigiposte.Text;
-			action.DureeArchivageDigiposte = int.Parse(cboDureeArchivageDigiposte.Text);
+			// A duration that is not a number (no item selected) keeps the action's current value.
+			action.DureeArchivageDigiposte = int.TryParse(cboDureeArchivageDigiposte.Text, out var dureeArchivageDigiposte) ? dureeArchivageDigiposte : action.DureeArchivageDigiposte;
 			action.FormatEnveloppe = Toolbox.GetSelectedValueAsString(cboFormatEnveloppe);
 			action.MultiPlis = chkMultiPlis.Checked;
 			action.ReferenceLogo = txtReferenceLogo.Text;

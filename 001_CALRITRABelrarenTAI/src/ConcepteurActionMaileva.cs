@@ -94,9 +94,8 @@ namespace CALRITRA.Belraren.TAI
 		private ComboBox cboArchivage;
 		private ComboBox cboDureeArchivageCD;
 		/// <summary>
-		/// Consultation length for archives exists both as a NumericUpDown and as
-		/// cboDureeConsultationArchives, so both controls must be checked when changing this
-		/// setting.
+		/// Unused and hidden: the consultation length for archives is read and written through
+		/// cboDureeConsultationArchives only.
 		/// </summary>
 		private NumericUpDown nudDureeConsultationArchives;
 		private Label lblExpediteurCodePays;
@@ -145,8 +144,9 @@ namespace CALRITRA.Belraren.TAI
 		private ComboBox cboReduireImpression;
 		private Label lblNomBaseJournal;
 		/// <summary>
-		/// The send log is optional. chkJournal, the log base name and its browse button are
-		/// grouped in gpbJournal.
+		/// The send log is optional. The log base name, its browse button and the uniqueness check
+		/// are in gpbJournal; chkJournal lies over the group's caption as a sibling, not a child,
+		/// so that disabling the group leaves it usable.
 		/// </summary>
 		private CheckBox chkJournal;
 		private Button btnParcourirSourceDonnees;

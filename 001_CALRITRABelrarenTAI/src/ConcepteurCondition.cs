@@ -84,15 +84,12 @@ namespace CALRITRA.Belraren.TAI
 
                 this.cboOperateur.Items.Clear();
 
+                // "change" is offered too, so a CHANGE condition keeps its operator when edited.
                 foreach (string intitule in ProceduresTraitement.Condition.IntitulesOperateurs(variable.Type))
                 {
-                    // "change" is never offered as an operator here.
-                    if (intitule != "change")
-                    {
-                        this.cboOperateur.Items.Add(intitule);
-                    }
+                    this.cboOperateur.Items.Add(intitule);
                 }
-                // Throws if the variable type yields no operator other than "change".
+                // Throws if the variable type yields no operator.
                 this.cboOperateur.SelectedIndex = 0;
 
                 // All inputs are hidden first, so a type outside the three cases leaves none

@@ -31,22 +31,20 @@ namespace CALRITRA.Belraren.TAI
                 cboCultureInputFormat.Items.Add(culture.DisplayName);
             }
 
-            // Rows go into dttEncoding, which is already bound to cboEncoding. Each row is shown
-            // at the same index it was added at, which is why Count - 1 selects the row just
-            // added.
+            // Rows go into dttEncoding, which is bound to cboEncoding (the value is the pageCode
+            // column). Mono fills a bound combo only once it has a binding context, which a form not
+            // yet shown lacks, so the combo is given the form's once the rows are in.
             foreach(EncodingInfo ei in System.Text.Encoding.GetEncodings())
             {
                 // Caption shape is "<code page> : <name> / <display name>". The combo shows this
                 // caption, while the pageCode column holds the stored value.
                 string libelle = ei.CodePage.ToString() + " : " + ei.Name + " / " + ei.DisplayName;
                 dttEncoding.Rows.Add(new object[] { ei.CodePage, libelle });
-                // Code page 1252 is preselected so that a new variable starts with an encoding.
-                // Edit mode overrides it below.
-                if(ei.CodePage==1252)
-                {
-                    this.cboEncoding.SelectedIndex = dttEncoding.Rows.Count - 1;
-                }
             }
+            this.cboEncoding.BindingContext = this.BindingContext;
+            // Code page 1252 is preselected so that a new variable starts with an encoding. Edit
+            // mode overrides it below.
+            this.cboEncoding.SelectedValue = 1252;
 
             this.procedure = procedure;
             this.txtName.Text = name;
@@ -171,7 +169,7 @@ namespace CALRITRA.Belraren.TAI
                 // Equal match, all matches kept, and results joined by new lines.
                 this.Text = ConstantStrings.CreationMode;
                 this.cboType.SelectedIndex = 0;
-                this.cboCultureInputFormat.SelectedText = CultureInfo.CurrentCulture.DisplayName;
+                this.cboCultureInputFormat.Text = CultureInfo.CurrentCulture.DisplayName;
                 this.cboKeyValueSeparator.Text = "=";
                 this.cboKeyValuePairsSeparator.Text = this.cboKeyValuePairsSeparator.Items[1].ToString();
                 this.cboSearchOperator.SelectedIndex = 0;
@@ -739,10 +737,6 @@ namespace CALRITRA.Belraren.TAI
             // 
             this.cboCultureInputFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCultureInputFormat.FormattingEnabled = true;
-            this.cboCultureInputFormat.Items.AddRange(new object[] {
-            "Date/Heure",
-            "Numérique",
-            "Texte"});
             this.cboCultureInputFormat.Location = new System.Drawing.Point(175, 147);
             this.cboCultureInputFormat.Name = "cboCultureInputFormat";
             this.cboCultureInputFormat.Size = new System.Drawing.Size(177, 21);
@@ -797,8 +791,8 @@ namespace CALRITRA.Belraren.TAI
             // 
             this.cboEncoding.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cboEncoding.DataSource = this.dtsEncodings;
-            this.cboEncoding.DisplayMember = "encoding.caption";
+            this.cboEncoding.DataSource = this.dttEncoding;
+            this.cboEncoding.DisplayMember = "caption";
             this.cboEncoding.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEncoding.FormattingEnabled = true;
             this.cboEncoding.Location = new System.Drawing.Point(175, 234);
@@ -806,7 +800,7 @@ namespace CALRITRA.Belraren.TAI
             this.cboEncoding.Size = new System.Drawing.Size(288, 21);
             this.cboEncoding.TabIndex = 15;
             this.ttContextualHelp.SetToolTip(this.cboEncoding, "Codage du contenu du fichier.");
-            this.cboEncoding.ValueMember = "encoding.pageCode";
+            this.cboEncoding.ValueMember = "pageCode";
             // 
             // dtsEncodings
             // 
@@ -969,8 +963,8 @@ namespace CALRITRA.Belraren.TAI
             this.cboResultsSeparator.Name = "cboResultsSeparator";
             this.cboResultsSeparator.Size = new System.Drawing.Size(288, 21);
             this.cboResultsSeparator.TabIndex = 28;
-            this.ttContextualHelp.SetToolTip(this.cboResultsSeparator, "Séparateur (caractère ou séquence de caractères) des paires clés/valeurs au sein " +
-                    "du dictionnaire.");
+            this.ttContextualHelp.SetToolTip(this.cboResultsSeparator, "Séparateur (caractère ou séquence de caractères) des valeurs trouvées dans le dic" +
+                    "tionnaire qui correspondent à la clé recherchée.");
             // 
             // btnTextFileName
             // 

@@ -165,7 +165,8 @@ namespace CALRITRA.Belraren.TAI
             if (CheminTravail != "")
             {
                 var f = new ChercherSortieTexte( CheminTravail );
-                if (f.ShowDialog() == DialogResult.OK)
+                // Valider without a text box picked (Ligne 0) changes nothing.
+                if (f.ShowDialog() == DialogResult.OK && f.Ligne != 0)
                 {
                     // Only the file name up to its first dot is kept. "modele.inf" becomes
                     // "modele". Later searches rebuild the path from DossierModeles with that
@@ -205,7 +206,7 @@ namespace CALRITRA.Belraren.TAI
             if (CheminTravail != "")
             {
                 var f = new ChercherSortieTexte( CheminTravail );
-                if (f.ShowDialog() == DialogResult.OK)
+                if (f.ShowDialog() == DialogResult.OK && f.Ligne != 0)
                 {
                     procedure.NomTravailImpressionModele = new System.IO.FileInfo( CheminTravail ).Name.Split( '.' )[0];
                     // The value line is stored relative to the criterion line. If the picked line

@@ -12,8 +12,8 @@ namespace CALRITRA.Belraren.TAI
 {
     /// <summary>
     /// La fenêtre principale (MDI) de la configuration du serveur : les paramètres du serveur à
-    /// gauche, les pages (travaux en erreur, travaux modèles, journaux d'événements) en fenêtres
-    /// filles, et les menus des serveurs FTP, des serveurs de messagerie, des sources de données,
+    /// gauche, les pages (travaux en erreur, travaux modèles, journaux d'événements, procédures) en
+    /// fenêtres filles, et les menus des serveurs FTP, des serveurs de messagerie, des sources de données,
     /// des utilisateurs autorisés et de l'à propos.
     /// </summary>
     public class ConfigurationServeur : Form
@@ -76,6 +76,7 @@ namespace CALRITRA.Belraren.TAI
                 pages.Add(new DossierErreurs());
                 pages.Add(new DossierModeles());
                 pages.Add(new JournauxEvenements());
+                pages.Add(new Procedures());
                 foreach (Form page in pages)
                 {
                     page.MdiParent = this;
@@ -315,6 +316,7 @@ namespace CALRITRA.Belraren.TAI
             mnuAffichage.DropDownItems.Add(new ToolStripMenuItem("Travaux en &erreur", null, mnuPage_Click) { Tag = typeof(DossierErreurs) });
             mnuAffichage.DropDownItems.Add(new ToolStripMenuItem("Travaux &modèles", null, mnuPage_Click) { Tag = typeof(DossierModeles) });
             mnuAffichage.DropDownItems.Add(new ToolStripMenuItem("&Journaux d'événements", null, mnuPage_Click) { Tag = typeof(JournauxEvenements) });
+            mnuAffichage.DropDownItems.Add(new ToolStripMenuItem("&Procédures", null, mnuPage_Click) { Tag = typeof(Procedures) });
             mnuAffichage.Enabled = !this.modeInstallation;
             ToolStripMenuItem mnuConfiguration = new ToolStripMenuItem("&Configuration");
             mnuConfiguration.DropDownItems.Add("Serveurs &FTP...", null, mnuServeursFTP_Click);

@@ -109,6 +109,7 @@ namespace CALRITRA.Belraren.TAI
             this.procedure.ActionBegins += new ProcedureTraitement.ActionBeginsEventHandler(procedure_ActionBegins);
             this.procedure.ActionInProgress += new ProcedureTraitement.ActionInProgressEventHandler(procedure_ActionInProgress);
             this.procedure.ActionEnded += new ProcedureTraitement.ActionEndedEventHandler(procedure_ActionEnded);
+            this.procedure.ActionError += new ProcedureTraitement.ActionErrorEventHandler(procedure_ActionError);
             this.procedure.DocumentError += new ProcedureTraitement.DocumentErrorEventHandler(procedure_DocumentError);
             this.procedure.DocumentProcessed += new ProcedureTraitement.DocumentProcessedEventHandler(procedure_DocumentProcessed);
 
@@ -156,6 +157,7 @@ namespace CALRITRA.Belraren.TAI
             this.procedure.ActionBegins -= new ProcedureTraitement.ActionBeginsEventHandler(procedure_ActionBegins);
             this.procedure.ActionInProgress -= new ProcedureTraitement.ActionInProgressEventHandler(procedure_ActionInProgress);
             this.procedure.ActionEnded -= new ProcedureTraitement.ActionEndedEventHandler(procedure_ActionEnded);
+            this.procedure.ActionError -= new ProcedureTraitement.ActionErrorEventHandler(procedure_ActionError);
             this.procedure.DocumentError -= new ProcedureTraitement.DocumentErrorEventHandler(procedure_DocumentError);
             this.procedure.DocumentProcessed -= new ProcedureTraitement.DocumentProcessedEventHandler(procedure_DocumentProcessed);
 
@@ -238,9 +240,11 @@ namespace CALRITRA.Belraren.TAI
         {
             string groupe = "Document " + Document.ToString() + " - Action " + Action.ToString();
 
-            // Icon index is Nature + 6, e.g. Nature 2 uses image 8. The description is appended
-            // only when it is not blank.
-            afficherCompteRendu(groupe, action.ToString() + (action.Description.Trim() != "" ? " - " + action.Description : ""), (short)action.Nature + 6);
+            // Icon index is Nature + 6, e.g. Nature 2 uses image 8; natures past the last image
+            // (12 and up) use the processing image. The description is appended only when it is
+            // not blank.
+            int symbole = (short)action.Nature + ImageAction;
+            afficherCompteRendu(groupe, action.ToString() + (action.Description.Trim() != "" ? " - " + action.Description : ""), symbole < imgSymboles.Images.Count ? symbole : ImageTraitement);
         }
 
         private void procedure_ActionInProgress(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, CALRITRA.Belraren.TAI.ProceduresTraitement.Action action, string message)
@@ -262,10 +266,23 @@ namespace CALRITRA.Belraren.TAI
             Action++;
         }
 
+        /// <summary>
+        /// A failed action raises no ActionEnded: its error goes into its own group and the next
+        /// action opens a new one.
+        /// </summary>
+        private void procedure_ActionError(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, CALRITRA.Belraren.TAI.ProceduresTraitement.Action action, Exception exception, List<KeyValuePair<string, string>> variables)
+        {
+            afficherCompteRendu("Document " + Document.ToString() + " - Action " + Action.ToString(), exception.Message, ImageErreur);
+            derniereException = exception;
+            Action++;
+        }
+
+        /// <summary>A failed document raises no DocumentProcessed: the next document is numbered here.</summary>
         private void procedure_DocumentError(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, Exception exception, List<KeyValuePair<string, string>> variables)
         {
             afficherCompteRendu("Erreur", exception.Message, ImageErreur);
             derniereException = exception;
+            Document++;
         }
         
         private void procedure_DocumentProcessed(ProcedureTraitement procedure, TravailImpression printJob, int pageFrom, int pageTo, List<KeyValuePair<string, string>> variables)
@@ -278,8 +295,8 @@ namespace CALRITRA.Belraren.TAI
         #region Méthodes de compte-rendu
 
         /// <summary>
-        /// Both counters are 1-based and are never reset, because the form runs the procedure only
-        /// once.
+        /// Both counters are 1-based. Document advances after each document, processed or failed;
+        /// Action restarts at each document and advances after each action, ended or failed.
         /// </summary>
         private int Document = 1;
 
