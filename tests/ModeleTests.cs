@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -76,6 +77,26 @@ namespace CALRITRA.Belraren.TAI.Tests
             Assert.Equal("Copie de Factures", procedure.Nom);
             Assert.False(Moteur.ProceduresTraitement["Copie de Factures"].Active);
             Assert.True(Moteur.ProceduresTraitement["Factures"].Active);
+        }
+
+        [Fact]
+        public void ChaqueNatureSeCreeEtSeRelitDansLaDefinition()
+        {
+            ProcedureTraitement procedure = new ProcedureTraitement { Nom = "Toutes" };
+            foreach (ProceduresTraitement.NatureAction nature in Enum.GetValues(typeof(ProceduresTraitement.NatureAction)))
+            {
+                ProceduresTraitement.Action action = procedure.CreerAction(nature);
+                action.Description = nature.ToString();
+                Assert.Same(procedure, action.ProcedureTraitement);
+            }
+            procedure.SauverDefinition();
+
+            ProcedureTraitement relue = new ProcedureTraitement();
+            relue.ChargerDefinition(Path.Combine(Moteur.DossierProcedures, "Toutes" + Moteur.ExtensionFichierProcedureTraitement));
+
+            Assert.Equal(16, relue.Actions.Count);
+            Assert.All(relue.Actions, a => Assert.Equal(a.Nature.ToString(), a.Description));
+            Assert.Equal(Enumerable.Range(0, 16), relue.Actions.Select(a => (int)a.Nature));
         }
 
         [Fact]

@@ -294,8 +294,8 @@ namespace CALRITRA.Belraren.TAI
             // cboEncodage
             // 
             this.cboEncodage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.cboEncodage.DataSource = this.dtsEncodages;
-            this.cboEncodage.DisplayMember = "encodage.libelle";
+            this.cboEncodage.DataSource = this.dttEncodage;
+            this.cboEncodage.DisplayMember = "libelle";
             this.cboEncodage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEncodage.FormattingEnabled = true;
             this.cboEncodage.Location = new System.Drawing.Point(127, 6);
@@ -303,7 +303,7 @@ namespace CALRITRA.Belraren.TAI
             this.cboEncodage.Size = new System.Drawing.Size(322, 21);
             this.cboEncodage.TabIndex = 1;
             this.ttpAideContextuelle.SetToolTip(this.cboEncodage, "Codage de caractères à utiliser pour composer l'objet et le corps de l'email");
-            this.cboEncodage.ValueMember = "encodage.pageCode";
+            this.cboEncodage.ValueMember = "pageCode";
             // 
             // dtsEncodages
             // 

@@ -44,7 +44,10 @@ namespace CALRITRA.Belraren.TAI
 
             this.cboImportance.SelectedIndex = -1;
 
-            // Remplissage de la combo des encodages
+            // Remplissage de la combo des encodages. Mono fills a bound combo only once it has a
+            // binding context, which a form not yet shown lacks: it is given the form's, and it is
+            // bound to the table itself.
+            this.cboEncodage.BindingContext = this.BindingContext;
             foreach (var encodingInfo in System.Text.Encoding.GetEncodings())
             {
                 var cb = encodingInfo.CodePage.ToString() + " : " + encodingInfo.Name + " / " + encodingInfo.DisplayName;

@@ -22,7 +22,9 @@ namespace CALRITRA.Belraren.TAI
 
             // The combo is bound to this table, so row order is list order and the last row's
             // index is Rows.Count - 1. Code page 1252 becomes the default selection when the
-            // platform lists it.
+            // platform lists it. Mono fills a bound combo only once it has a binding context,
+            // which a form not yet shown lacks: it is given the form's.
+            this.cboEncodage.BindingContext = this.BindingContext;
             foreach (EncodingInfo enc in Encoding.GetEncodings())
             {
                 string lib = enc.CodePage.ToString() + " : " + enc.Name + " / " + enc.DisplayName;
@@ -366,8 +368,8 @@ namespace CALRITRA.Belraren.TAI
             // cboEncodage
             // 
             this.cboEncodage.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.cboEncodage.DataSource = this.dtsEncodages;
-            this.cboEncodage.DisplayMember = "encodage.libelle";
+            this.cboEncodage.DataSource = this.dttEncodage;
+            this.cboEncodage.DisplayMember = "libelle";
             this.cboEncodage.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboEncodage.FormattingEnabled = true;
             this.cboEncodage.Location = new Point(127, 52);
@@ -375,7 +377,7 @@ namespace CALRITRA.Belraren.TAI
             this.cboEncodage.Size = new Size(402, 21);
             this.cboEncodage.TabIndex = 4;
             this.ttpAideContextuelle.SetToolTip(this.cboEncodage, "Codage de caractères à utiliser pour générer le fichier");
-            this.cboEncodage.ValueMember = "encodage.pageCode";
+            this.cboEncodage.ValueMember = "pageCode";
             // 
             // dtsEncodages
             // 

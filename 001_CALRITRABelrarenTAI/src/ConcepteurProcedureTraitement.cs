@@ -527,20 +527,41 @@ namespace CALRITRA.Belraren.TAI
         /// </summary>
         private ProceduresTraitement.Action concevoirEtape(int numero)
         {
-            // Création, par le sélecteur de nature :
-            //     using (ActionSelectorForm selecteur = new ActionSelectorForm(Procedure))
-            //         return selecteur.ShowDialog(this) == DialogResult.OK ? selecteur.Action : null;
-            // Modification, par le concepteur de la nature de Procedure.Actions[numero], par exemple :
-            //     switch (Procedure.Actions[numero].Nature)
-            //     {
-            //         case NatureAction.EMail:
-            //             using (ConcepteurActionEMail f = new ConcepteurActionEMail(Procedure, numero))
-            //                 return f.ShowDialog(this) == DialogResult.OK ? f.Action : null;
-            //         ... une branche par nature (ConcepteurActionPDF, ConcepteurActionSQL, ...).
-            //     }
-            MessageBox.Show("La conception des étapes n'est pas encore disponible dans cette version : les étapes existantes peuvent être supprimées ou réordonnées.",
-                Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            return null;
+            // Création : le sélecteur de nature ouvre le concepteur de la nature choisie.
+            if (numero < 0)
+            {
+                using (ActionSelectorForm selecteur = new ActionSelectorForm(Procedure))
+                {
+                    return selecteur.ShowDialog(this) == DialogResult.OK ? selecteur.Action : null;
+                }
+            }
+            // Modification : le concepteur de la nature de l'étape.
+            Form concepteur;
+            switch (Procedure.Actions[numero].Nature)
+            {
+                case NatureAction.PDF: concepteur = new ConcepteurActionPDF(Procedure, numero); break;
+                case NatureAction.EMail: concepteur = new ConcepteurActionEMail(Procedure, numero); break;
+                case NatureAction.SQL: concepteur = new ConcepteurActionSQL(Procedure, numero); break;
+                case NatureAction.Imprimer: concepteur = new ConcepteurActionImprimer(Procedure, numero); break;
+                case NatureAction.fichierTexte: concepteur = new ConcepteurActionFichierTexte(Procedure, numero); break;
+                case NatureAction.GererFichier: concepteur = new ConcepteurActionGererFichier(Procedure, numero); break;
+                case NatureAction.Maileva: concepteur = new ConcepteurActionMaileva(Procedure, numero); break;
+                case NatureAction.FusionPDF: concepteur = new ConcepteurActionFusionPDF(Procedure, numero); break;
+                case NatureAction.ActionFTP: concepteur = new ConcepteurActionFTP(Procedure, numero); break;
+                case NatureAction.CrystalReports: concepteur = new ConcepteurActionCrystalReports(Procedure, numero); break;
+                case NatureAction.ActionPrintPDF: concepteur = new ConcepteurActionPrintPDF(Procedure, numero); break;
+                case NatureAction.LOGIDOC: concepteur = new ConcepteurActionLOGIDOC(Procedure, numero); break;
+                case NatureAction.DotNetCode: concepteur = new ConcepteurActionDotNetCode(Procedure, numero); break;
+                case NatureAction.TEDD: concepteur = new Concepteur.ConcepteurActionTEDD(Procedure, numero); break;
+                case NatureAction.SPO: concepteur = new ConcepteurActionSPO(Procedure, numero); break;
+                default: concepteur = new ConcepteurActionTamponnerPDF(Procedure, numero); break;
+            }
+            using (concepteur)
+            {
+                // Every designer gives its step through a property Action of its own type.
+                return concepteur.ShowDialog(this) == DialogResult.OK
+                    ? (ProceduresTraitement.Action)concepteur.GetType().GetProperty("Action").GetValue(concepteur, null) : null;
+            }
         }
 
         private void btnAjouterEtape_Click(object sender, EventArgs e)

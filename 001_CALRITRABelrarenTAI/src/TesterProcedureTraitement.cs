@@ -130,6 +130,14 @@ namespace CALRITRA.Belraren.TAI
                 // Active is forced on so the test runs even for a disabled procedure. The saved
                 // value is put back after the handlers are removed.
                 this.procedure.Active = true;
+                // A user is present here: a printer to ask for is chosen in the print dialog.
+                Impression.DemanderImprimante = document =>
+                {
+                    using (PrintDialog choix = new PrintDialog())
+                    {
+                        return choix.ShowDialog(this) == DialogResult.OK ? choix.PrinterSettings.PrinterName : null;
+                    }
+                };
                 this.procedure.Executer(printJob);
             }
             catch (Exception exception)
@@ -139,6 +147,7 @@ namespace CALRITRA.Belraren.TAI
             }
             finally
             {
+                Impression.DemanderImprimante = null;
                 if (printJob != null)
                     printJob.Dispose();
                 this.Cursor = Cursors.Default;
