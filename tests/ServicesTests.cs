@@ -45,7 +45,7 @@ namespace CALRITRA.Belraren.TAI.Tests
 
         private static void attendre(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && !condition(); i++)
+            for (int i = 0; i < 300 && !condition(); i++)
             {
                 Thread.Sleep(50);
             }

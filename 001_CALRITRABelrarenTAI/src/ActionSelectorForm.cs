@@ -260,6 +260,22 @@ namespace CALRITRA.Belraren.TAI
         }
 
         /// <summary>
+        /// Mono gives every text box a menu of its own (ContextMenu) that wins over its
+        /// ContextMenuStrip: it is removed from the controls that carry the variables menu.
+        /// </summary>
+        public static void ActiverMenuVariables(Control parent, ContextMenuStrip menu)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control.ContextMenuStrip == menu)
+                {
+                    control.ContextMenu = null;
+                }
+                ActiverMenuVariables(control, menu);
+            }
+        }
+
+        /// <summary>
         /// Call once per menu, because each call subscribes both handlers again and appends the
         /// variable items again. Every top-level item must carry a bool Tag, since the click
         /// handler casts it unconditionally.

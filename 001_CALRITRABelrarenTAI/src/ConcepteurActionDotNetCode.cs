@@ -20,6 +20,7 @@ namespace CALRITRA.Belraren.TAI
         public ConcepteurActionDotNetCode( ProcedureTraitement procedure, int numero )
         {
             InitializeComponent();
+            ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
             this.procedure = procedure;
             // A negative numero opens the dialog in creation mode. Otherwise it indexes
             // procedure.Actions, and the cast throws if that action is not an ActionDotNetCode.

@@ -130,6 +130,7 @@ namespace CALRITRA.Belraren.TAI
             }
 
             ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
+            ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
 
         }
         #endregion

@@ -53,6 +53,7 @@ namespace CALRITRA.Belraren.TAI {
 			}
 			// The same variables menu serves both parameter text boxes.
 			ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
+			ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
 		}
 
 		#endregion

@@ -71,6 +71,7 @@ namespace CALRITRA.Belraren.TAI
 
             // This one menu is the context menu of both the destination and the text boxes.
             ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
+            ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
         }
 
         private void ConcepteurAction_Load(object sender, EventArgs e)

@@ -134,6 +134,7 @@ namespace CALRITRA.Belraren.TAI
             this.dgvTampons.Sort(this.colNumeroTampon, System.ComponentModel.ListSortDirection.Ascending);
             this.colNumeroTampon.HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.Ascending;
             ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
+            ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
         }
 
         /// <summary>

@@ -103,6 +103,7 @@ namespace CALRITRA.Belraren.TAI
             // built, since both read from it.
             this.procedure = procedure;
             ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
+            ActionSelectorForm.ActiverMenuVariables(this, this.cmsVariables);
             // Every option combo gets each procedure variable as "{Nom}", letting a value be taken
             // from a variable instead of a fixed option.
             foreach (ProceduresTraitement.Variable v in this.procedure.Variables.Values)

@@ -128,6 +128,7 @@ namespace CALRITRA.Belraren.TAI
 			dgvStamps.Sort( colStampNumber, ListSortDirection.Ascending );
 			colStampNumber.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
 			ActionSelectorForm.InitializeVariablesMenu( cmsVariables, this.procedure );
+			ActionSelectorForm.ActiverMenuVariables(this, cmsVariables);
 		}
 
 

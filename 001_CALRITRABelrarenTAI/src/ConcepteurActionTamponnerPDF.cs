@@ -61,6 +61,7 @@ namespace CALRITRA.Belraren.TAI
 			colNumeroTampon.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
 
 			ActionSelectorForm.InitializeVariablesMenu(cmsVariables, this.procedure);
+			ActionSelectorForm.ActiverMenuVariables(this, cmsVariables);
 		}
 
 		private void ConcepteurAction_Load(object sender, EventArgs e)

@@ -164,6 +164,7 @@ namespace CALRITRA.Belraren.TAI
             // braces into the text box that opened the menu.
             cmsVariables.Items.Add(variable.Nom);
          }
+         ActionSelectorForm.ActiverMenuVariables(this, cmsVariables);
 
       }
 
