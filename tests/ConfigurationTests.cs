@@ -24,8 +24,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         private void travailEnErreur()
         {
             File.Copy(TraitementTests.Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + Path.Combine(essai.Racine, "absent") + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(Path.Combine(essai.Racine, "absent"));
             TraitementTests.DeposerExemple();
             Moteur.Initialiser();
             Moteur.TraiterTravailImpression(Moteur.DossierReception, "Exemple");

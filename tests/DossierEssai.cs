@@ -30,6 +30,13 @@ namespace CALRITRA.Belraren.TAI.Tests
                 "</Active><Actions>" + etapes + "</Actions></ProcedureTraitement>");
         }
 
+        /// <summary>Writes the shared constant {Sorties}, the folder the sample procedure writes to.</summary>
+        public void EcrireSorties(string sorties)
+        {
+            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
+                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(Racine, true); } catch (IOException) { }

@@ -27,8 +27,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(sorties);
             Moteur.ChargerConstantes();
             procedure.ChargerDefinition(TraitementTests.Exemple("Factures.tai"));
             procedure.Actions.Clear();

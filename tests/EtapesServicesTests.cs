@@ -35,8 +35,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(sorties);
             Moteur.ChargerConstantes();
             Moteur.ServeursFTP["Maileva"] = new ServeurFTP { Nom = "Maileva", Serveur = "127.0.0.1", Port = int.Parse(Environment.GetEnvironmentVariable("TAI_FTP_PORT")), Utilisateur = "tai", MotPasse = "secret" };
             procedure.ChargerDefinition(TraitementTests.Exemple("Factures.tai"));

@@ -38,8 +38,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(sorties);
             File.Copy(TraitementTests.Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
             File.Copy(TraitementTests.Exemple("Exemple.inf"), Path.Combine(Moteur.DossierModeles, "Exemple.inf"));
             File.Copy(TraitementTests.Exemple("Exemple.emf"), Path.Combine(Moteur.DossierModeles, "Exemple.emf"));

@@ -147,8 +147,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             string sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(sorties);
             ServiceTraitementEssai service = new ServiceTraitementEssai();
             service.Demarrer();
             attendre(() => Moteur.InitializedAt.Year > 1900);

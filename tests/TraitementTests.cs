@@ -17,8 +17,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
-            File.WriteAllText(Path.Combine(Moteur.Dossier, "Constantes.xml"),
-                "<ArrayOfConstante><Constante Nom=\"Sorties\">" + sorties + "</Constante></ArrayOfConstante>");
+            essai.EcrireSorties(sorties);
             File.Copy(Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
             DeposerExemple();
         }
@@ -33,10 +32,14 @@ namespace CALRITRA.Belraren.TAI.Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "samples", fichier);
         }
 
+        /// <summary>
+        /// Drops the sample job in the inbox, its data first: a running service takes a job by its
+        /// .inf, and deletes it if the .emf is not there yet.
+        /// </summary>
         internal static void DeposerExemple()
         {
-            File.Copy(Exemple("Exemple.inf"), Path.Combine(Moteur.DossierReception, "Exemple.inf"), true);
             File.Copy(Exemple("Exemple.emf"), Path.Combine(Moteur.DossierReception, "Exemple.emf"), true);
+            File.Copy(Exemple("Exemple.inf"), Path.Combine(Moteur.DossierReception, "Exemple.inf"), true);
         }
 
         private static List<string> suivre(ProcedureTraitement procedure)
