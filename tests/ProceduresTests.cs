@@ -328,6 +328,34 @@ namespace CALRITRA.Belraren.TAI.Tests
         }
 
         [Fact]
+        public void J13_UneEtapeSAjouteParLeSelecteurEtSonConcepteurAvecLeCodage1252ParDefaut()
+        {
+            using (ConcepteurProcedureTraitement concepteur = ouvrirConcepteur("Factures"))
+            {
+                onglet(concepteur, "tbpEtapes");
+                Ui.Repondre(concepteur, "ActionSelectorForm", selecteur =>
+                {
+                    DataGridView natures = Ui.Champ<DataGridView>(selecteur, "dgvNature");
+                    natures.CurrentCell = natures.Rows[(int)NatureAction.fichierTexte].Cells[0];
+                    Ui.Repondre(selecteur, "ConcepteurActionFichierTexte", f =>
+                    {
+                        Ui.Saisir(f, "txtDestination", "{Sorties}/c.txt");
+                        Ui.Saisir(f, "txtTexte", "c");
+                        Ui.Cliquer(f, "btnValider");
+                        // A refused Valider leaves the designer open: it is closed so that the test fails.
+                        if (f.DialogResult != DialogResult.OK) f.Close();
+                    });
+                    Ui.Cliquer(selecteur, "btnValider");
+                });
+                Ui.Cliquer(concepteur, "btnAjouterEtape");
+                Ui.Cliquer(concepteur, "btnValider");
+            }
+
+            ActionFichierTexte ajoutee = (ActionFichierTexte)charger("Factures").Actions.Last();
+            Assert.Equal(new object[] { "{Sorties}/c.txt", 1252 }, new object[] { ajoutee.Destination, ajoutee.Encodage });
+        }
+
+        [Fact]
         public void J13_LesConditionsDeDocumentSeConcoiventDansLaGrilleEtGardentLeurOperateur()
         {
             Assert.Empty(new GrilleConditions().ObtenirConditions());

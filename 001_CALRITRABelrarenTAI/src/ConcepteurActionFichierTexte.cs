@@ -34,6 +34,8 @@ namespace CALRITRA.Belraren.TAI
                 if (enc.CodePage == 1252)
                     this.cboEncodage.SelectedIndex = this.dttEncodage.Rows.Count - 1;
             }
+            // Mono drops that selection as the next rows join the bound table: it is made again.
+            this.cboEncodage.SelectedValue = 1252;
 
             this.procedure = procedure;
 
