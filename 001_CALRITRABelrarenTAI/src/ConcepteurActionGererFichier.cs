@@ -1,10 +1,8 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
+using CALRITRA.Belraren.TAI.Concepteur;
 using CALRITRA.Belraren.TAI.ProceduresTraitement;
-using CALRITRA.IU;
 
 namespace CALRITRA.Belraren.TAI
 {
@@ -12,13 +10,20 @@ namespace CALRITRA.Belraren.TAI
     /// Cette classe représente la fenêtre de paramétrage d'une action « Gérer un fichier » :
     /// copier, déplacer, renommer ou supprimer un fichier.
     /// </summary>
-    public class ConcepteurActionGererFichier : Form
+    public class ConcepteurActionGererFichier : ConcepteurEtape<ActionGererFichier>
     {
-        /// <summary>Procédure de traitement associée à l'action.</summary>
-        private ProcedureTraitement procedure;
-
-        /// <summary>Action en cours d'édition ; nulle en création jusqu'à la validation.</summary>
-        private ActionGererFichier action;
+        private readonly Label lblSource = new Label(), lblDestination = new Label();
+        private readonly TextBox txtSource, txtDestination;
+        private readonly Button btnParcourirDestination = new Button { Name = "btnParcourirDestination" };
+        private readonly ComboBox cboOperation = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Name = "cboOperation" };
+        private readonly CheckBox chkRemplacer = new CheckBox
+        {
+            AutoSize = true, Name = "chkRemplacer", Text = "Remplacer la destination si elle existe déjà (sinon l'action échoue)",
+            UseVisualStyleBackColor = true
+        };
+        private readonly OpenFileDialog ofdSource = new OpenFileDialog { Filter = "Tous les fichiers (*.*)|*.*", Title = "Fichier source" };
+        // The destination may exist: Remplacer decides at run time, so no prompt here.
+        private readonly SaveFileDialog sfdDestination = new SaveFileDialog { Filter = "Tous les fichiers (*.*)|*.*", OverwritePrompt = false, Title = "Destination" };
 
         /// <summary>
         /// Constructeur standard utilisé lors de la création ou de la modification d'une action
@@ -27,89 +32,28 @@ namespace CALRITRA.Belraren.TAI
         /// <param name="procedure">Procédure de traitement associée à l'action.</param>
         /// <param name="numero">Numéro de l'action dans la procédure de traitement (-1 : création).</param>
         public ConcepteurActionGererFichier(ProcedureTraitement procedure, int numero)
+            : base(procedure, numero, NatureAction.GererFichier, "ConcepteurActionGererFichier", "Action Gérer un fichier",
+                "Copie, déplace, renomme ou supprime un fichier. La destination est un chemin de fichier ou un dossier existant (le fichier y garde son nom) ; pour renommer, un nom seul laisse le fichier dans son dossier. Les chemins peuvent contenir des variables.",
+                "tbpFichier", "Fichier")
         {
-            this.InitializeComponent();
-            this.procedure = procedure;
-            // The grid needs the procedure before its conditions, to offer the variables.
-            this.grilleConditions.Procedure = this.procedure;
-
-            if (numero > -1)
-            {
-                // numero must index an ActionGererFichier in procedure.Actions, or the cast throws.
-                this.action = (ActionGererFichier)this.procedure.Actions[numero];
-                this.grilleConditions.Conditions = this.action.Conditions;
-                this.Text = ConstantStrings.ModificationMode;
-            }
-            else
-            {
-                this.Text = ConstantStrings.CreationMode;
-            }
-
-            // In creation mode a new step, not attached to the procedure, shows the engine's
-            // defaults; the procedure gets its step only on Valider.
-            this.afficher(this.action ?? new ActionGererFichier());
-
-            // One menu serves every text box that takes {Variable} tokens.
-            ActionSelectorForm.InitializeVariablesMenu(this.cmsVariables, this.procedure);
-        }
-
-        /// <summary>L'action saisie via cette fenêtre ; nulle après une création annulée.</summary>
-        public ActionGererFichier Action
-        {
-            get { return this.action; }
-        }
-
-        #region Gestionnaires d'événements
-
-        private void ConcepteurAction_Load(object sender, EventArgs e)
-        {
-            // Restaurer le paramétrage ergonomique (clé : le nom de la fenêtre)
-            new ContexteUtilisateur(this.Name).Restaurer(this);
-        }
-
-        private void ConcepteurAction_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // Sauvegarder le paramétrage ergonomique
-            new ContexteUtilisateur(this.Name).Sauver(this);
-        }
-
-        // La validation (OK) exige les champs obligatoires : chacun est contrôlé, pour les
-        // signaler tous à la fois
-        private void btnValider_Click(object sender, EventArgs e)
-        {
-            this.txtSource.Text = this.txtSource.Text.Trim();
-            this.txtDestination.Text = this.txtDestination.Text.Trim();
-            bool validationOk = true;
-            validationOk &= this.controler(this.txtSource.Text != "", this.lblSource,
-                "La définition du fichier source est obligatoire.");
-            // The selected operation decides, not the visibility of the field.
-            validationOk &= this.controler(this.txtDestination.Text != "" || this.operation() == OperationFichier.Supprimer,
-                this.lblDestination, "La définition de la destination est obligatoire.");
-            if (!validationOk)
-            {
-                // TabPage.Select does not bring a hidden page forward: the tab control switches.
-                this.tbc.SelectedTab = this.tbpFichier;
-                Console.Beep();
-                return;
-            }
-
-            // In creation mode the step is created, and appended to the procedure, only once the
-            // input is valid.
-            if (this.action == null)
-            {
-                this.action = (ActionGererFichier)this.procedure.CreerAction(NatureAction.GererFichier);
-            }
-            this.action.Operation = this.operation();
-            this.action.Source = this.txtSource.Text;
-            // A deletion has neither destination nor replacement: none is kept.
-            bool supprimer = this.operation() == OperationFichier.Supprimer;
-            this.action.Destination = supprimer ? "" : this.txtDestination.Text;
-            this.action.Remplacer = !supprimer && this.chkRemplacer.Checked;
-            this.action.Description = this.txtDescription.Text;
-            this.action.Conditions = this.grilleConditions.ObtenirConditions();
-            // The combo items follow the values of HandlingActionError (0 stop, 1 continue).
-            this.action.HandlingError = (HandlingActionError)Enum.ToObject(typeof(HandlingActionError), this.cboHandlingError.SelectedIndex);
-            this.DialogResult = DialogResult.OK;
+            // The items must stay in the order of OperationFichier: the index is the value.
+            this.cboOperation.Items.AddRange(new object[] {
+                "Copier le fichier",
+                "Déplacer le fichier",
+                "Renommer le fichier",
+                "Supprimer le fichier"});
+            this.cboOperation.SelectedIndexChanged += new EventHandler(this.cboOperation_SelectedIndexChanged);
+            this.ajouterLigne(new Label(), "Opération :", this.cboOperation, null, false);
+            this.txtSource = new TextBox { ContextMenuStrip = this.cmsVariables, Name = "txtSource" };
+            this.ttpAideContextuelle.SetToolTip(this.txtSource, "Chemin d'accès complet du fichier à traiter.");
+            Button btnParcourirSource = new Button { Name = "btnParcourirSource" };
+            btnParcourirSource.Click += new EventHandler(this.btnParcourirSource_Click);
+            this.ajouterLigne(this.lblSource, "Fichier source :", this.txtSource, btnParcourirSource, false);
+            this.txtDestination = new TextBox { ContextMenuStrip = this.cmsVariables, Name = "txtDestination" };
+            this.btnParcourirDestination.Click += new EventHandler(this.btnParcourirDestination_Click);
+            this.ajouterLigne(this.lblDestination, "Destination :", this.txtDestination, this.btnParcourirDestination, false);
+            this.ajouterLigne(null, null, this.chkRemplacer, null, false);
+            this.terminer();
         }
 
         /// <summary>
@@ -147,254 +91,42 @@ namespace CALRITRA.Belraren.TAI
             }
         }
 
-        #endregion
-
-        #region Méthodes privées
-
-        /// <summary>Affiche les valeurs d'une action dans la fenêtre.</summary>
-        private void afficher(ActionGererFichier action)
-        {
-            // The combo starts at -1, so this fires SelectedIndexChanged, which sets up the destination.
-            this.cboOperation.SelectedIndex = int.Parse(action.Operation.ToString("d"));
-            this.txtSource.Text = action.Source;
-            this.txtDestination.Text = action.Destination;
-            this.chkRemplacer.Checked = action.Remplacer;
-            this.txtDescription.Text = action.Description;
-            this.cboHandlingError.SelectedIndex = int.Parse(action.HandlingError.ToString("d"));
-        }
-
-        /// <summary>
-        /// Signale un champ invalide (libellé en rouge, info-bulle d'erreur) ou efface le
-        /// signalement d'une tentative précédente ; rend la validité du champ.
-        /// </summary>
-        private bool controler(bool valide, Label libelle, string message)
-        {
-            libelle.ForeColor = valide ? SystemColors.ControlText : Color.Red;
-            this.ttpErreur.SetToolTip(libelle, valide ? "" : message);
-            return valide;
-        }
-
         /// <summary>L'opération choisie : les éléments de la liste suivent les valeurs d'OperationFichier.</summary>
         private OperationFichier operation()
         {
             return (OperationFichier)Enum.ToObject(typeof(OperationFichier), this.cboOperation.SelectedIndex);
         }
 
-        #endregion
-
-        #region Code du concepteur Windows Form
-
-        private IContainer components;
-        private TabControl tbc;
-        private TabPage tbpFichier;
-        private TableLayoutPanel tlpSaisie;
-        private GrilleConditions grilleConditions;
-        private ContextMenuStrip cmsVariables;
-        private ToolTip ttpErreur, ttpAideContextuelle;
-        private Label lblSource, lblDestination;
-        private TextBox txtSource, txtDestination, txtDescription;
-        private Button btnParcourirSource, btnParcourirDestination, btnValider;
-        private ComboBox cboOperation, cboHandlingError;
-        private CheckBox chkRemplacer;
-        private OpenFileDialog ofdSource;
-        private SaveFileDialog sfdDestination;
-
-        /// <summary>Nettoyer les ressources utilisées.</summary>
-        protected override void Dispose(bool disposing)
+        protected override void afficher(ActionGererFichier action)
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            // The combo starts at -1, so this fires SelectedIndexChanged, which sets up the destination.
+            this.cboOperation.SelectedIndex = int.Parse(action.Operation.ToString("d"));
+            this.txtSource.Text = action.Source;
+            this.txtDestination.Text = action.Destination;
+            this.chkRemplacer.Checked = action.Remplacer;
         }
 
-        /// <summary>
-        /// Ajoute une ligne au tableau de saisie : le libellé, le champ (sur deux colonnes s'il
-        /// n'a pas de bouton « ... ») et le bouton ; un champ extensible prend la hauteur restante.
-        /// </summary>
-        private void ajouterLigne(Label libelle, string texte, Control champ, Button bouton, bool extensible)
+        protected override bool controlerSaisie()
         {
-            int rang = this.tlpSaisie.RowCount++;
-            this.tlpSaisie.RowStyles.Add(extensible ? new RowStyle(SizeType.Percent, 100F) : new RowStyle());
-            if (libelle != null)
-            {
-                libelle.AutoSize = true;
-                libelle.Margin = new Padding(3, 6, 3, 3);
-                libelle.Text = texte;
-                this.tlpSaisie.Controls.Add(libelle, 0, rang);
-            }
-            if (champ.ContextMenuStrip != null)
-            {
-                // Mono gives each TextBox a built-in edit menu, shown instead of the variables
-                // menu until ContextMenu is set (its getter still says null).
-                champ.ContextMenu = null;
-            }
-            champ.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | (extensible ? AnchorStyles.Bottom : AnchorStyles.None);
-            champ.TabIndex = 2 * rang;
-            this.tlpSaisie.Controls.Add(champ, 1, rang);
-            if (bouton == null)
-            {
-                this.tlpSaisie.SetColumnSpan(champ, 2);
-                return;
-            }
-            bouton.FlatStyle = FlatStyle.Popup;
-            bouton.Size = new Size(24, 20);
-            bouton.TabIndex = 2 * rang + 1;
-            bouton.Text = "...";
-            bouton.UseVisualStyleBackColor = true;
-            this.tlpSaisie.Controls.Add(bouton, 2, rang);
+            this.txtSource.Text = this.txtSource.Text.Trim();
+            this.txtDestination.Text = this.txtDestination.Text.Trim();
+            bool validationOk = true;
+            validationOk &= this.controler(this.txtSource.Text != "", this.lblSource,
+                "La définition du fichier source est obligatoire.");
+            // The selected operation decides, not the visibility of the field.
+            validationOk &= this.controler(this.txtDestination.Text != "" || this.operation() == OperationFichier.Supprimer,
+                this.lblDestination, "La définition de la destination est obligatoire.");
+            return validationOk;
         }
 
-        /// <summary>
-        /// Construit la fenêtre : le bandeau, l'onglet de saisie (un tableau libellé / champ /
-        /// bouton), l'onglet « Autres » (résumé, conditions, échec) et les boutons.
-        /// </summary>
-        private void InitializeComponent()
+        protected override void ecrire(ActionGererFichier action)
         {
-            this.components = new Container();
-            this.cmsVariables = new ContextMenuStrip(this.components) { Name = "cmsVariables" };
-            this.ttpErreur = new ToolTip(this.components) { ToolTipIcon = ToolTipIcon.Warning };
-            this.ttpAideContextuelle = new ToolTip(this.components);
-            this.SuspendLayout();
-            //
-            // pnlBandeau : title, description of the step, bottom rule
-            //
-            Panel pnlBandeau = new Panel { BackColor = SystemColors.Window, Dock = DockStyle.Top, Name = "pnlBandeau", Size = new Size(576, 88) };
-            pnlBandeau.Controls.Add(new Label
-            {
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                AutoEllipsis = true, Location = new Point(15, 22), Name = "lblDescriptionEtape", Padding = new Padding(6, 3, 0, 0), Size = new Size(549, 63),
-                Text = "Copie, déplace, renomme ou supprime un fichier. La destination est un chemin de fichier ou un dossier existant (le fichier y garde son nom) ; pour renommer, un nom seul laisse le fichier dans son dossier. Les chemins peuvent contenir des variables."
-            });
-            pnlBandeau.Controls.Add(new Label
-            {
-                AutoSize = true, Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold), Location = new Point(12, 9), Name = "lblTitreAction",
-                Text = "Action Gérer un fichier"
-            });
-            pnlBandeau.Controls.Add(new Label { BorderStyle = BorderStyle.Fixed3D, Dock = DockStyle.Bottom, Name = "lblTrait", Size = new Size(576, 1) });
-            //
-            // tbc, tbpFichier : tlpSaisie holds one row per field, built by ajouterLigne
-            //
-            this.tbc = new TabControl
-            {
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                Location = new Point(3, 91), Name = "tbc", Size = new Size(573, 351), TabIndex = 0
-            };
-            this.tbpFichier = new TabPage { Name = "tbpFichier", Padding = new Padding(3), Text = "Fichier", UseVisualStyleBackColor = true };
-            this.tlpSaisie = new TableLayoutPanel { ColumnCount = 3, Dock = DockStyle.Fill, Name = "tlpSaisie", RowCount = 0 };
-            this.tlpSaisie.ColumnStyles.Add(new ColumnStyle());
-            this.tlpSaisie.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tlpSaisie.ColumnStyles.Add(new ColumnStyle());
-            this.tlpSaisie.SuspendLayout();
-            this.cboOperation = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Name = "cboOperation" };
-            // The items must stay in the order of OperationFichier: the index is the value.
-            this.cboOperation.Items.AddRange(new object[] {
-                "Copier le fichier",
-                "Déplacer le fichier",
-                "Renommer le fichier",
-                "Supprimer le fichier"});
-            this.cboOperation.SelectedIndexChanged += new EventHandler(this.cboOperation_SelectedIndexChanged);
-            this.ajouterLigne(new Label(), "Opération :", this.cboOperation, null, false);
-            this.lblSource = new Label();
-            this.txtSource = new TextBox { ContextMenuStrip = this.cmsVariables, Name = "txtSource" };
-            this.ttpAideContextuelle.SetToolTip(this.txtSource, "Chemin d'accès complet du fichier à traiter.");
-            this.btnParcourirSource = new Button { Name = "btnParcourirSource" };
-            this.btnParcourirSource.Click += new EventHandler(this.btnParcourirSource_Click);
-            this.ajouterLigne(this.lblSource, "Fichier source :", this.txtSource, this.btnParcourirSource, false);
-            this.lblDestination = new Label();
-            this.txtDestination = new TextBox { ContextMenuStrip = this.cmsVariables, Name = "txtDestination" };
-            this.btnParcourirDestination = new Button { Name = "btnParcourirDestination" };
-            this.btnParcourirDestination.Click += new EventHandler(this.btnParcourirDestination_Click);
-            this.ajouterLigne(this.lblDestination, "Destination :", this.txtDestination, this.btnParcourirDestination, false);
-            this.chkRemplacer = new CheckBox
-            {
-                AutoSize = true, Name = "chkRemplacer", Text = "Remplacer la destination si elle existe déjà (sinon l'action échoue)",
-                UseVisualStyleBackColor = true
-            };
-            this.ajouterLigne(null, null, this.chkRemplacer, null, false);
-            // A last row of remaining height keeps the fields at the top of the page.
-            this.tlpSaisie.RowCount++;
-            this.tlpSaisie.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tlpSaisie.ResumeLayout(false);
-            this.tlpSaisie.PerformLayout();
-            this.tbpFichier.Controls.Add(this.tlpSaisie);
-            this.tbc.Controls.Add(this.tbpFichier);
-            //
-            // tbpAutres : summary, conditions, what a failure does
-            //
-            TabPage tbpAutres = new TabPage { Name = "tbpAutres", Padding = new Padding(3), Size = new Size(565, 325), Text = "Autres", UseVisualStyleBackColor = true };
-            tbpAutres.Controls.Add(new Label { AutoSize = true, Location = new Point(3, 9), Name = "lblDescription", Text = "Résumé :" });
-            this.txtDescription = new TextBox
-            {
-                Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right,
-                Location = new Point(61, 6), Multiline = true, Name = "txtDescription", ScrollBars = ScrollBars.Both, Size = new Size(498, 48), TabIndex = 1
-            };
-            this.ttpAideContextuelle.SetToolTip(this.txtDescription, "Résumé facultatif de ce que fait l'action compte tenu des options définies.");
-            this.grilleConditions = new GrilleConditions
-            {
-                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                Location = new Point(3, 63), Name = "grilleConditions", Size = new Size(556, 223), TabIndex = 2
-            };
-            this.cboHandlingError = new ComboBox
-            {
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
-                DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(147, 295), Name = "cboHandlingError", Size = new Size(412, 21), TabIndex = 4
-            };
-            // The items follow the values of HandlingActionError: 0 stop, 1 continue.
-            this.cboHandlingError.Items.AddRange(new object[] {
-                "Stopper la procédure : passer au document suivant",
-                "Continuer : passer à l'action suivante"});
-            tbpAutres.Controls.Add(this.txtDescription);
-            tbpAutres.Controls.Add(this.grilleConditions);
-            tbpAutres.Controls.Add(new Label
-            {
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Left, AutoSize = true, Location = new Point(3, 298), Name = "lblHandlingError",
-                TabIndex = 3, Text = "En cas d'échec de l'action :"
-            });
-            tbpAutres.Controls.Add(this.cboHandlingError);
-            this.tbc.Controls.Add(tbpAutres);
-            //
-            // btnValider, btnAnnuler, ofdSource, sfdDestination
-            //
-            this.btnValider = new Button
-            {
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right, FlatStyle = FlatStyle.Popup, Location = new Point(422, 448), Name = "btnValider",
-                Size = new Size(68, 24), TabIndex = 1, Text = "Valider", UseVisualStyleBackColor = true
-            };
-            this.btnValider.Click += new EventHandler(this.btnValider_Click);
-            Button btnAnnuler = new Button
-            {
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel, FlatStyle = FlatStyle.Popup, Location = new Point(496, 448),
-                Name = "btnAnnuler", Size = new Size(68, 24), TabIndex = 2, Text = "Annuler", UseVisualStyleBackColor = true
-            };
-            this.ofdSource = new OpenFileDialog { Filter = "Tous les fichiers (*.*)|*.*", Title = "Fichier source" };
-            // The destination may exist: Remplacer decides at run time, so no prompt here.
-            this.sfdDestination = new SaveFileDialog { Filter = "Tous les fichiers (*.*)|*.*", OverwritePrompt = false, Title = "Destination" };
-            //
-            // ConcepteurActionGererFichier
-            //
-            this.AcceptButton = this.btnValider;
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = btnAnnuler;
-            this.ClientSize = new Size(576, 484);
-            this.ControlBox = false;
-            this.Controls.Add(this.tbc);
-            this.Controls.Add(this.btnValider);
-            this.Controls.Add(btnAnnuler);
-            this.Controls.Add(pnlBandeau);
-            this.Icon = global::CALRITRA.Belraren.TAI.Properties.Resources.ValvavikTAI;
-            this.MinimumSize = new Size(480, 420);
-            this.Name = "ConcepteurActionGererFichier";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "...";
-            this.FormClosing += new FormClosingEventHandler(this.ConcepteurAction_FormClosing);
-            this.Load += new EventHandler(this.ConcepteurAction_Load);
-            this.ResumeLayout(false);
+            action.Operation = this.operation();
+            action.Source = this.txtSource.Text;
+            // A deletion has neither destination nor replacement: none is kept.
+            bool supprimer = this.operation() == OperationFichier.Supprimer;
+            action.Destination = supprimer ? "" : this.txtDestination.Text;
+            action.Remplacer = !supprimer && this.chkRemplacer.Checked;
         }
-
-        #endregion
     }
 }
