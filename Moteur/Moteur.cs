@@ -139,12 +139,18 @@ namespace CALRITRA.Belraren.TAI
         {
             ChargerParametres();
             ChargerProceduresTraitement();
-            ServeursSMTP = Definition.ChargerDossier<ServeurSMTP>(DossierProcedures, ExtensionFichierServeurSMTP, (s, nom) => s.Nom = nom);
-            ServeursFTP = Definition.ChargerDossier<ServeurFTP>(DossierProcedures, ExtensionFichierServeurFTP, (s, nom) => s.Nom = nom);
-            SourcesDonnees = Definition.ChargerDossier<SourceDonnees>(DossierProcedures, ExtensionFichierSourceDonnees, (s, nom) => s.Nom = nom);
+            ChargerServeurs();
             ChargerConstantes();
             LoadAuthorizedUsers();
             InitializedAt = DateTime.Now;
+        }
+
+        /// <summary>Charge les serveurs SMTP et FTP et les sources de données du dossier des procédures.</summary>
+        public static void ChargerServeurs()
+        {
+            ServeursSMTP = Definition.ChargerDossier<ServeurSMTP>(DossierProcedures, ExtensionFichierServeurSMTP, (s, nom) => s.Nom = nom);
+            ServeursFTP = Definition.ChargerDossier<ServeurFTP>(DossierProcedures, ExtensionFichierServeurFTP, (s, nom) => s.Nom = nom);
+            SourcesDonnees = Definition.ChargerDossier<SourceDonnees>(DossierProcedures, ExtensionFichierSourceDonnees, (s, nom) => s.Nom = nom);
         }
 
         /// <summary>Recharge les procédures de traitement depuis leurs fichiers de définition.</summary>

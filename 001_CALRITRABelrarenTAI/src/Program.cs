@@ -39,6 +39,8 @@ namespace CALRITRA.Belraren.TAI
                             // drive root has no separator in its folder name and makes Remove
                             // throw.
                             Moteur.Dossier = fichier.DirectoryName.Remove(fichier.DirectoryName.LastIndexOfAny(new char[] { '\\', '/' }));
+                            // The steps' designers pick, and the test window uses, the servers and data sources of that folder.
+                            Moteur.ChargerServeurs();
                             Application.Run(new ConcepteurProcedureTraitement(args[0]));
                         }
                     }
