@@ -227,7 +227,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         }
 
         [Fact]
-        public void J9_UneSourceDeDonneesSAjoute()
+        public void J9_UneSourceDeDonneesSAjouteEtSeModifieSousSonNom()
         {
             using (SourcesDonnees sources = new SourcesDonnees(false))
             {
@@ -235,11 +235,17 @@ namespace CALRITRA.Belraren.TAI.Tests
                 Ui.Cliquer(sources, "btnAjouter");
                 Ui.Saisir(sources, "txtNom", "Comptabilite");
                 Ui.Champ<ComboBox>(sources, "cboTypeBase").SelectedIndex = 0;
+                Ui.Saisir(sources, "txtChaineConnexion", "Driver={MariaDB Unicode};Server=127.0.0.2");
+                Ui.Cliquer(sources, "btnValiderProprietes");
+                // The saved source stays the current row: it is modified under the same name.
+                Ui.Cliquer(sources, "btnModifier");
                 Ui.Saisir(sources, "txtChaineConnexion", "Driver={MariaDB Unicode};Server=127.0.0.1");
                 Ui.Cliquer(sources, "btnValiderProprietes");
             }
             Moteur.Initialiser();
 
+            Assert.Equal(new[] { "Comptabilite" + Moteur.ExtensionFichierSourceDonnees },
+                Directory.GetFiles(Moteur.DossierProcedures, "*" + Moteur.ExtensionFichierSourceDonnees).Select(Path.GetFileName));
             Assert.Equal("Driver={MariaDB Unicode};Server=127.0.0.1", Moteur.SourcesDonnees["Comptabilite"].ChaineConnexion);
         }
     }
