@@ -211,7 +211,15 @@ namespace CALRITRA.Belraren.TAI
                     if (procedure.Active && (travail.ProceduresCibles.Count == 0 || travail.ProceduresCibles.Contains(procedure.Nom)))
                     {
                         procedure.Executer(travail);
-                        EnvoyerAlerte(procedure, travail, procedure.DerniersDocuments);
+                        try
+                        {
+                            EnvoyerAlerte(procedure, travail, procedure.DerniersDocuments);
+                        }
+                        catch (Exception exception) when (!(exception is OutOfMemoryException))
+                        {
+                            // The alert's failure is reported, and the job goes on.
+                            procedure.SignalerErreur(travail, exception);
+                        }
                         if (procedure.DerniereErreur != null && erreur == null)
                         {
                             erreur = procedure.DerniereErreur;

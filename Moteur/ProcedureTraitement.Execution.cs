@@ -176,8 +176,9 @@ namespace CALRITRA.Belraren.TAI
             foreach (ProceduresTraitement.Action action in Actions)
             {
                 object precedente;
-                if (!action.Conditions.All(c => c.Verifier(Variables[c.OperandeGauche], Variables[c.OperandeGauche].Valeur,
-                    precedentes.TryGetValue(c.OperandeGauche, out precedente) ? precedente : null)))
+                // As for the document rule, an empty value is no value.
+                if (!action.Conditions.All(c => c.Verifier(Variables[c.OperandeGauche], "".Equals(Variables[c.OperandeGauche].Valeur) ? null : Variables[c.OperandeGauche].Valeur,
+                    precedentes.TryGetValue(c.OperandeGauche, out precedente) && !"".Equals(precedente) ? precedente : null)))
                 {
                     continue;
                 }
@@ -208,6 +209,12 @@ namespace CALRITRA.Belraren.TAI
                 DerniereErreur = new ErreurTravailImpression { NomProcedure = Nom, MessageErreur = exception.Message, DetailErreur = exception.ToString(), PageDe = pageDe, PageA = pageA };
             }
             DocumentError?.Invoke(this, travail, pageDe, pageA, exception, variables);
+        }
+
+        /// <summary>Signale par ProcedureError une erreur survenue après l'exécution, comme l'échec de l'alerte.</summary>
+        internal void SignalerErreur(TravailImpression travail, Exception exception)
+        {
+            ProcedureError?.Invoke(this, travail, exception, new List<KeyValuePair<string, string>>(), DerniersDocuments);
         }
 
         internal void InformerAction(TravailImpression travail, int pageDe, int pageA, ProceduresTraitement.Action action, string message)

@@ -156,7 +156,7 @@ namespace CALRITRA.Belraren.TAI.Tests
         {
             File.WriteAllBytes(sortie("logo.png"), Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
             ActionTamponnerPDF tamponner = new ActionTamponnerPDF { Source = "{Sorties}/{Client}.pdf", Destination = "{Sorties}/{Client}-tampon.pdf" };
-            tamponner.Tampons.Add(new Tampon { DernierePage = true, PremierPlan = true, Texte = "Payé {Client}", TexteOrientation = 30, TexteStyle = TamponStyleTexte.Contour });
+            tamponner.Tampons.Add(new Tampon { DernierePage = true, PremierPlan = true, Texte = "Payé {Client}", TexteOrientation = 30, TexteStyle = TamponStyleTexte.Contour, TextePolice = "DejaVu Serif" });
             tamponner.Tampons.Add(new Tampon { Image = "{Sorties}/logo.png", ImageX = 100, ImageY = 100, ImageLargeur = 200 });
 
             executer(new ActionPDF { Destination = "{Sorties}/{Client}.pdf" }, tamponner,
@@ -168,6 +168,7 @@ namespace CALRITRA.Belraren.TAI.Tests
                 Assert.Equal(new[] { 6, 4 }, durand.Pages.Cast<PdfPage>().Select(textes));
                 Assert.Equal(new[] { 2, 3 }, durand.Pages.Cast<PdfPage>().Select(p => p.Contents.Elements.Count));
             }
+            Assert.Contains("+DejaVu#20Serif", System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(sortie("DURAND-tampon.pdf"))));
             Assert.Contains("Fichier : " + sortie("MARTIN-tampon.pdf"), messages);
             Assert.Equal(2, messages.Count(m => m.StartsWith("Echec ignoré du tamponnage : ")));
             Assert.Equal(2, erreurs.Count);

@@ -149,5 +149,45 @@ namespace CALRITRA.Belraren.TAI.Tests
             Assert.Contains("chef@exemple.test", message);
             Assert.Contains("From: tai@exemple.test", message);
         }
+
+        [Fact]
+        public void J18_LesConditionsDesEtapesLisentLesNombresEnFrancaisEtUneValeurVideNeLesVerifiePas()
+        {
+            Moteur.Initialiser();
+            ProcedureTraitement procedure = Moteur.ProceduresTraitement["Factures"];
+            procedure.Variables["Montant"].Type = TypeVariable.Numerique;
+            VariableSortieTexte remise = (VariableSortieTexte)procedure.CreerVariable(NatureVariable.SortieTexte, "Remise");
+            remise.Type = TypeVariable.Numerique;
+            remise.CritereTexte = "Remise :";
+            remise.CritereIgnorerLigne = true;
+            procedure.Actions[0].Conditions.Add(new Condition { OperandeGauche = "Montant", Operateur = OperateurConditionnel.SUPERIEUR, OperandeDroite = new object[] { 100m } });
+            ActionFichierTexte etape = new ActionFichierTexte { Destination = "{Sorties}/remise.txt", Texte = "x" };
+            etape.Conditions.Add(new Condition { OperandeGauche = "Remise", Operateur = OperateurConditionnel.SUPERIEUR, OperandeDroite = new object[] { 1000m } });
+            procedure.Actions.Add(etape);
+
+            Moteur.TraiterTravailImpression(Moteur.DossierReception, "Exemple");
+
+            Assert.Equal(new[] { "DURAND.txt" }, Directory.GetFiles(sorties).Select(Path.GetFileName));
+            Assert.True(File.Exists(Path.Combine(Moteur.DossierTemporaire, "Exemple.inf")));
+        }
+
+        [Fact]
+        public void J22_UneAlerteQuiNePartPasEstSignaleeEtLesAutresProceduresTournent()
+        {
+            essai.EcrireProcedure("Aaa", true, "<Action xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:type=\"ActionFichierTexte\"><HandlingError>Stop</HandlingError><Destination>{Sorties}/absent/a.txt</Destination><Texte>x</Texte></Action>");
+            Moteur.Initialiser();
+            Moteur.NomServeurSMTPAlertes = "Absent";
+            Moteur.ExpediteurAlertes = "tai@exemple.test";
+            Moteur.DestinatairesAlertes = "exploitation@exemple.test";
+            List<string> evenements = suivre(Moteur.ProceduresTraitement["Aaa"]);
+
+            Moteur.TraiterTravailImpression(Moteur.DossierReception, "Exemple");
+
+            Assert.Contains(evenements, e => e.StartsWith("ProcedureError "));
+            Assert.True(File.Exists(Path.Combine(sorties, "MARTIN.txt")));
+            TravailImpression travail = new TravailImpression(Moteur.DossierErreurs, "Exemple");
+            Assert.Equal("Aaa", travail.Erreur.NomProcedure);
+            travail.Dispose();
+        }
     }
 }
