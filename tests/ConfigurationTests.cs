@@ -173,6 +173,54 @@ namespace CALRITRA.Belraren.TAI.Tests
         }
 
         [Fact]
+        public void J6_LeJournalSeRegroupeEtLeDetailNeSOuvreQueSurUnEvenement()
+        {
+            // A log of its own, where the processing service's source exists but has written nothing yet.
+            string journalCommun = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(essai.Racine, "Journal"));
+            try
+            {
+                EventLog.CreateEventSource("ValvavikTAI-ST", "Application");
+                using (ConfigurationServeur configuration = ouvrir())
+                {
+                    JournauxEvenements journal = page<JournauxEvenements>(configuration);
+                    Ui.Appeler(configuration, "afficherPage", journal);
+                    Application.DoEvents();
+                    var detail = Ui.Champ<Janus.Windows.UI.CommandBars.UICommand>(journal, "cmdDetailEvenement");
+                    Assert.Equal(Janus.Windows.UI.InheritableBoolean.False, detail.Enabled);
+
+                    EventLog.WriteEntry("ValvavikTAI-ST", "Procédure : Factures", EventLogEntryType.Information);
+                    EventLog.WriteEntry("ValvavikTAI-ST", "Procédure : Factures", EventLogEntryType.Error);
+                    EventLog.WriteEntry("ValvavikTAI-ST", "Procédure : Avoirs", EventLogEntryType.Information);
+                    Ui.Appeler(journal, "chargerEvenements");
+                    GridEX grille = Ui.Champ<GridEX>(journal, "jgexEvenements");
+                    var commandes = Ui.Champ<Janus.Windows.UI.CommandBars.UICommandManager>(journal, "uicControleur");
+                    Action<string> commande = cle => Ui.Appeler(commandes, "Click", commandes.Commands.First(c => c.Key == cle));
+
+                    // What dropping the Procédure header onto the group-by box does.
+                    Ui.Appeler(grille, "GroupBy", grille.RootTable.Columns["Procedure"]);
+                    Assert.Equal(new[] { "Factures", "Factures", "Avoirs" }, grille.GetRows().Where(r => r.RowType == RowType.Record).Select(r => r.Cells["Procedure"].Value));
+                    Assert.Equal(5, grille.GetRows().Length);
+                    commande("ReduireGroupes");
+                    Assert.Equal(2, grille.GetRows().Length);
+                    Assert.DoesNotContain(grille.GetRows(), r => r.RowType == RowType.Record);
+                    grille.Row = 1;
+                    Assert.Equal(Janus.Windows.UI.InheritableBoolean.False, detail.Enabled);
+                    commande("EtendreGroupes");
+                    Assert.Equal(5, grille.GetRows().Length);
+                    grille.Row = 4;
+                    Assert.Equal(Janus.Windows.UI.InheritableBoolean.True, detail.Enabled);
+                    grille.Row = 3;
+                    Assert.Equal(Janus.Windows.UI.InheritableBoolean.False, detail.Enabled);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", journalCommun);
+            }
+        }
+
+        [Fact]
         public void J7_UnServeurFTPSAjouteEtSaConnexionSeTeste()
         {
             using (ServeursFTP serveurs = new ServeursFTP(false))

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace Janus.Windows.GridEX
 {
@@ -17,7 +18,12 @@ namespace Janus.Windows.GridEX
 	/// table's changes. Columns come from DesignTimeLayout (see GridEXLayout) or else the source.
 	/// Only check box cells can be changed by the user (a click or Space toggles them, unless
 	/// AllowEdit is False or the column is ReadOnly), which raises CellValueChanged; writes made from
-	/// code never raise it. Sorting and grouping are not offered.
+	/// code never raise it. Sorting is not offered. Grouping: when GroupByBoxVisible (the default),
+	/// a box above the grid shows BuiltInTextsData's GroupByBoxInfo; a column header dropped onto it
+	/// groups the rows by that column (one group row per value, in order of first appearance, before
+	/// its records; the filter applies first), and a click on the column shown in the box removes the
+	/// grouping. A click on a group row shows or hides its records; ExpandGroups and CollapseGroups
+	/// do it for every group. Group rows are not Records and raise no LoadingRow.
 	/// </summary>
 	public class GridEX : Control, ISupportInitialize
 	{
@@ -34,6 +40,22 @@ namespace Janus.Windows.GridEX
 		private DataSet waitingSet;                 // DataSet whose table is not there yet
 		private int lastIndex = -1;
 		private object lastRecord;
+		private readonly Panel box;                 // the group-by box
+		private readonly Label boxInfo;             // its text while no column is grouped
+		private readonly Button boxColumn;          // the grouped column; a click removes the grouping
+		private bool groupByBoxVisible = true;
+		private string builtInTexts;
+		private string groupKey;                    // key of the grouped column, null when not grouped
+		private bool collapsed;                     // CollapseGroups was called last, not ExpandGroups
+		private readonly HashSet<object> toggled = new HashSet<object>();  // values of the groups clicked since
+		private GridEXColumn dragged;               // column whose header the left button went down on
+
+		/// <summary>The Tag of a group row.</summary>
+		internal sealed class Group
+		{
+			internal object Value;
+			internal string Text;
+		}
 
 		public GridEX()
 		{
@@ -45,6 +67,39 @@ namespace Janus.Windows.GridEX
 				SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = SystemColors.Window,
 			};
 			Controls.Add(grid);
+			boxInfo = new Label
+			{
+				Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.ControlLightLight,
+				Text = "Drag a column header here to group by that column.",
+			};
+			boxColumn = new Button { Dock = DockStyle.Left, AutoSize = true, Visible = false, BackColor = SystemColors.Control };
+			boxColumn.Click += (s, e) => GroupBy(null);
+			box = new Panel { Dock = DockStyle.Top, Height = 30, Padding = new Padding(4), BackColor = SystemColors.ControlDark };
+			box.Controls.Add(boxInfo);
+			box.Controls.Add(boxColumn);
+			Controls.Add(box);
+			// A column header dragged onto the group-by box (the grid keeps the mouse until the button is released).
+			grid.MouseDown += (s, e) =>
+			{
+				DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+				dragged = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader
+					&& hit.ColumnIndex < RootTable.Columns.Count ? RootTable.Columns[hit.ColumnIndex] : null;
+			};
+			grid.MouseUp += (s, e) =>
+			{
+				GridEXColumn column = dragged;
+				dragged = null;
+				if (column != null && box.Visible && box.ClientRectangle.Contains(box.PointToClient(grid.PointToScreen(e.Location)))) GroupBy(column);
+			};
+			grid.RowPostPaint += (s, e) =>
+			{
+				if (!(grid.Rows[e.RowIndex].Tag is Group group)) return;
+				bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+				Rectangle bounds = new Rectangle(e.RowBounds.X, e.RowBounds.Y, e.RowBounds.Width, e.RowBounds.Height - 1);
+				e.Graphics.FillRectangle(selected ? SystemBrushes.Highlight : SystemBrushes.Control, bounds);
+				TextRenderer.DrawText(e.Graphics, group.Text, grid.Font, bounds, selected ? SystemColors.HighlightText : SystemColors.ControlText,
+					TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			};
 			grid.CurrentCellChanged += (s, e) => RaiseIfMoved();
 			grid.SelectionChanged += (s, e) => RaiseIfMoved();
 			grid.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) Toggle(e.RowIndex, e.ColumnIndex); };
@@ -94,9 +149,23 @@ namespace Janus.Windows.GridEX
 		public GridEXEditorsControlStyle EditorsControlStyle { get; } = new GridEXEditorsControlStyle();
 		public CellToolTip CellToolTip { get; set; }
 		public FocusStyle FocusStyle { get; set; }
-		public bool GroupByBoxVisible { get; set; }
+		public bool GroupByBoxVisible { get { return groupByBoxVisible; } set { groupByBoxVisible = value; box.Visible = value; } }
 		public HideSelection HideSelection { get; set; }
-		public string BuiltInTextsData { get; set; }
+
+		/// <summary>Only GroupByBoxInfo is read: the group-by box's text.</summary>
+		public string BuiltInTextsData
+		{
+			get { return builtInTexts; }
+			set
+			{
+				builtInTexts = value;
+				XmlDocument document = new XmlDocument();
+				try { document.LoadXml(value ?? ""); }
+				catch (XmlException) { return; }
+				foreach (XmlElement element in document.GetElementsByTagName("GroupByBoxInfo")) boxInfo.Text = element.InnerText;
+			}
+		}
+
 		public ImageList ExternalImageList { get; set; }
 
 		public SelectionMode SelectionMode
@@ -169,9 +238,30 @@ namespace Janus.Windows.GridEX
 			Bind();
 		}
 
-		// Grouping is not offered: every row is a record, so there is nothing to expand or collapse.
-		public void ExpandGroups() { }
-		public void CollapseGroups() { }
+		/// <summary>Shows the records of every group.</summary>
+		public void ExpandGroups() { ShowGroups(false); }
+
+		/// <summary>Hides the records of every group: only the group rows stay.</summary>
+		public void CollapseGroups() { ShowGroups(true); }
+
+		private void ShowGroups(bool collapse)
+		{
+			collapsed = collapse;
+			toggled.Clear();
+			if (groupKey != null) RebuildRows();
+		}
+
+		// Groups the rows by this column, or removes the grouping (null).
+		private void GroupBy(GridEXColumn column)
+		{
+			groupKey = column?.Key;
+			boxColumn.Text = column != null ? grid.Columns[column.Index].HeaderText + "  \u00d7" : "";
+			boxColumn.Visible = column != null;
+			boxInfo.Visible = column == null;
+			collapsed = false;
+			toggled.Clear();
+			RebuildRows();
+		}
 		#endregion
 
 		void ISupportInitialize.BeginInit() { initializing = true; }
@@ -243,6 +333,7 @@ namespace Janus.Windows.GridEX
 				view.ListChanged += OnViewChanged;
 			}
 			SetupColumns(table);
+			lastIndex = -2;                         // a new binding raises SelectionChanged, even on an empty source
 			RebuildRows();
 		}
 
@@ -318,11 +409,34 @@ namespace Janus.Windows.GridEX
 					if (filterColumn != null && !filterColumn.Bound)
 						for (int i = grid.Rows.Count - 1; i >= 0; i--)
 							if (!filter.Matches(grid.Rows[i].Cells[filterColumn.Index].Value)) grid.Rows.RemoveAt(i);
+					GridEXColumn groupColumn = groupKey != null ? RootTable.Columns[groupKey] : null;
+					if (groupColumn != null) MakeGroups(groupColumn);
 					if (grid.Rows.Count > 0) SetCurrent(Math.Min(Math.Max(keep, 0), grid.Rows.Count - 1));
 				}
 			}
 			finally { quiet--; }
 			RaiseIfMoved();
+		}
+
+		// Puts a group row before the records of each value of the column; a collapsed group keeps only its group row.
+		private void MakeGroups(GridEXColumn column)
+		{
+			var records = grid.Rows.Cast<DataGridViewRow>().Select(r => new
+			{
+				r.Tag, Key = ReadCell(r, column), Values = r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray(),
+			}).ToList();
+			string caption = grid.Columns[column.Index].HeaderText;
+			grid.Rows.Clear();
+			foreach (var group in records.GroupBy(r => r.Key))
+			{
+				bool shown = collapsed == toggled.Contains(group.Key);
+				grid.Rows[grid.Rows.Add()].Tag = new Group
+				{
+					Value = group.Key, Text = (shown ? "- " : "+ ") + caption + " : " + Convert.ToString(group.Key) + " (" + group.Count() + ")",
+				};
+				if (shown)
+					foreach (var record in group) grid.Rows[grid.Rows.Add(record.Values)].Tag = record.Tag;
+			}
 		}
 
 		// Follows the bound DataTable: one row added, removed or changed in place, else a full refill.
@@ -336,7 +450,7 @@ namespace Janus.Windows.GridEX
 				Bind();
 				return;
 			}
-			bool simple = RootTable.Filter == null && grid.Columns.Count > 0 && index >= 0;
+			bool simple = RootTable.Filter == null && groupKey == null && grid.Columns.Count > 0 && index >= 0;
 			quiet++;
 			try
 			{
@@ -382,7 +496,7 @@ namespace Janus.Windows.GridEX
 			if (record is DataRowView view)
 				return view.Row.RowState == DataRowState.Deleted || view.Row.RowState == DataRowState.Detached ? null : view.Row[column.Key];
 			PropertyDescriptor property = properties != null ? properties.Find(column.Key, true) : null;
-			return property != null && record != null ? property.GetValue(record) : null;
+			return property != null && record != null && !(record is Group) ? property.GetValue(record) : null;
 		}
 		#endregion
 
@@ -409,9 +523,15 @@ namespace Janus.Windows.GridEX
 			RaiseIfMoved();
 		}
 
-		// A user click (or Space) on an editable check box cell.
+		// A user click (or Space) on an editable check box cell, or on a group row: shows or hides its records.
 		private void Toggle(int rowIndex, int columnIndex)
 		{
+			if (grid.Rows[rowIndex].Tag is Group group)
+			{
+				if (!toggled.Remove(group.Value)) toggled.Add(group.Value);
+				RebuildRows();
+				return;
+			}
 			if (AllowEdit == InheritableBoolean.False || columnIndex >= RootTable.Columns.Count) return;
 			GridEXColumn column = RootTable.Columns[columnIndex];
 			if (column.ReadOnly || column.ValueType != typeof(bool)) return;

@@ -15,8 +15,8 @@ namespace Janus.Windows.GridEX
 	public enum SelectionMode { SingleSelection, MultipleSelection }
 	public enum CellToolTip { NoToolTip, TruncatedText }
 	public enum ConditionOperator { Equal, Contains }
-	/// <summary>Grouping is not offered, so every row is a Record.</summary>
-	public enum RowType { Record }
+	/// <summary>A row shows a record, or heads a group (see GridEX).</summary>
+	public enum RowType { Record, GroupHeader }
 
 	public delegate void ColumnActionEventHandler(object sender, ColumnActionEventArgs e);
 	public delegate void RowLoadEventHandler(object sender, RowLoadEventArgs e);
@@ -130,7 +130,7 @@ namespace Janus.Windows.GridEX
 
 		public GridEXCellCollection Cells { get; }
 		public int RowIndex { get { return Inner.Index; } }
-		public RowType RowType { get { return RowType.Record; } }
+		public RowType RowType { get { return Inner.Tag is GridEX.Group ? RowType.GroupHeader : RowType.Record; } }
 		public object DataRow { get { return Inner.Tag; } }
 	}
 
