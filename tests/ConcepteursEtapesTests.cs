@@ -42,6 +42,17 @@ namespace CALRITRA.Belraren.TAI.Tests
                     Assert.True(erreur == null, nature + " (" + mode + ") : " + erreur);
                 }
             }
+
+            // A Maileva step with a send log opens again with its own report type.
+            int numeroMaileva = 1 + (int)NatureAction.Maileva;
+            ActionMaileva maileva = (ActionMaileva)procedure.Actions[numeroMaileva];
+            maileva.NomBaseJournal = "Journal";
+            maileva.TypeCompteRendu = "MSG_JT1";
+            using (Form fenetre = creer(NatureAction.Maileva, procedure, numeroMaileva))
+            {
+                fenetre.Show();
+                Assert.StartsWith("MSG_JT1", Ui.Champ<ComboBox>(fenetre, "cboTypeCompteRendu").Text);
+            }
         }
 
         private static Form creer(NatureAction nature, ProcedureTraitement procedure, int numero)

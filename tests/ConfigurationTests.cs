@@ -43,6 +43,27 @@ namespace CALRITRA.Belraren.TAI.Tests
             return configuration.MdiChildren.OfType<T>().Single();
         }
 
+        /// <summary>Clicks OK in each message box that opens while the action runs, once the program waits on it.</summary>
+        private static void avecReponseOK(Action action)
+        {
+            EventHandler repondre = (o, e) =>
+            {
+                foreach (Form boite in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm" && b.Visible).ToList())
+                {
+                    boite.Controls.OfType<Button>().Single().PerformClick();
+                }
+            };
+            Application.Idle += repondre;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.Idle -= repondre;
+            }
+        }
+
         [Fact]
         public void J1_LInstallationCreeLeDossierDeTravailEtLesParametresSeRelisent()
         {
@@ -140,12 +161,35 @@ namespace CALRITRA.Belraren.TAI.Tests
                 DossierModeles modeles = page<DossierModeles>(configuration);
                 Ui.Appeler(modeles, "listerDossierModeles");
                 string propose = null;
-                Ui.Repondre(modeles, "NomModele", f => { propose = Ui.Champ<TextBox>(f, "txtNom").Text; Ui.Saisir(f, "txtNom", "Facture client"); Ui.Cliquer(f, "btnValider"); });
+                bool refuse = false;
+                Ui.Repondre(modeles, "NomModele", f =>
+                {
+                    propose = Ui.Champ<TextBox>(f, "txtNom").Text;
+                    // A name with a dot is refused: a job's files share the text before the first dot.
+                    Ui.Saisir(f, "txtNom", "Facture.client");
+                    avecReponseOK(() => Ui.Cliquer(f, "btnValider"));
+                    refuse = f.DialogResult != DialogResult.OK;
+                    Ui.Saisir(f, "txtNom", "Facture client");
+                    Ui.Cliquer(f, "btnValider");
+                });
                 Ui.Appeler(modeles, "renommerModele");
                 Assert.Equal("Facture", propose);
+                Assert.True(refuse);
+
+                // Renamed onto an existing model, a model keeps its name in the list.
+                foreach (string extension in new[] { ".emf", ".inf" })
+                {
+                    File.Copy(Path.Combine(Moteur.DossierModeles, "Facture client" + extension), Path.Combine(Moteur.DossierModeles, "Autre" + extension));
+                }
+                Ui.Appeler(modeles, "listerDossierModeles");
+                GridEX grille = Ui.Champ<GridEX>(modeles, "jgexTravauxModeles");
+                grille.Row = grille.GetRows().First(r => "Autre".Equals(r.Cells[0].Value)).RowIndex;
+                Ui.Repondre(modeles, "NomModele", f => { Ui.Saisir(f, "txtNom", "Facture client"); Ui.Cliquer(f, "btnValider"); });
+                avecReponseOK(() => Ui.Appeler(modeles, "renommerModele"));
+                Assert.Equal(new[] { "Autre", "Facture client" }, grille.GetRows().Select(r => (string)r.Cells[0].Value).OrderBy(n => n));
             }
 
-            Assert.Equal(new[] { "Facture client.emf", "Facture client.inf" }, Directory.GetFiles(Moteur.DossierModeles).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "Autre.emf", "Autre.inf", "Facture client.emf", "Facture client.inf" }, Directory.GetFiles(Moteur.DossierModeles).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Empty(Directory.GetFiles(Moteur.DossierErreurs));
         }
 

@@ -282,6 +282,8 @@ namespace CALRITRA.Belraren.TAI.Tests
                         });
                         Ui.Cliquer(f, choix[0]);
                     }
+                    // A length typed past what a variable holds is brought back to its largest value.
+                    Ui.Saisir(f, "nudValeurLongueur", "40000");
                     Ui.Cliquer(f, "btnValider");
                 });
                 Ui.Cliquer(concepteur, "btnCreerVariableSortieTexte");
@@ -320,6 +322,7 @@ namespace CALRITRA.Belraren.TAI.Tests
             Assert.Equal(1, client.CriterePosition);
             Assert.Equal(0, client.ValeurLigne);
             Assert.Equal(1, client.ValeurPosition);
+            Assert.Equal(short.MaxValue, client.ValeurLongueur);
             VariableDictionaryTextFile ville = (VariableDictionaryTextFile)relue.Variables["Ville"];
             Assert.Equal(dictionnaire, ville.TextFileName);
             Assert.Equal("{Client}", ville.Key);

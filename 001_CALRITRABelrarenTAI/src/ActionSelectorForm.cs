@@ -56,7 +56,13 @@ namespace CALRITRA.Belraren.TAI
         private void BtnValider_Click(object sender, EventArgs e)
         {
             // MultiSelect is off and selection is by full row, so SelectedRows[0] is the one
-            // chosen row; its hidden first column holds the key matched below.
+            // chosen row; its hidden first column holds the key matched below. With no row
+            // chosen (the user deselected it), the selector closes with Cancel.
+            if (dgvNature.SelectedRows.Count == 0)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             string nature = dgvNature.SelectedRows[0].Cells[0].Value.ToString();
 
             switch (nature)

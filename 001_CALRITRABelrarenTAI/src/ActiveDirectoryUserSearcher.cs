@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CALRITRA.IU;
+using CALRITRA.Belraren.Partagees;
 
 namespace CALRITRA.Belraren.TAI
 {
@@ -73,28 +74,37 @@ namespace CALRITRA.Belraren.TAI
           // Results replace the previous search; they are never added to it.
           dtsUsers.Tables[0].Clear();
 
-          PrincipalSearcher searcher = new PrincipalSearcher();
-          searcher.QueryFilter = new UserPrincipal(new PrincipalContext(ContextType.Domain));
-
-          // Case-insensitive substring match on account or display name; "" + turns a null name
-          // into an empty string. Empty criteria match every user.
-          foreach (Principal user in searcher.FindAll().Where(u =>
-            ("" + u.SamAccountName).ToUpper().Contains(txtCriteria.Text.ToUpper()) ||
-            ("" + u.DisplayName).ToUpper().Contains(txtCriteria.Text.ToUpper())))
+          // The context, the searcher and the results are released after each search.
+          using (PrincipalContext context = new PrincipalContext(ContextType.Domain))
+          using (PrincipalSearcher searcher = new PrincipalSearcher())
           {
-            // The values follow the table's column order: DisplayName, SamAccountName, Name.
-            dtsUsers.Tables[0].Rows.Add(new object[]
+            searcher.QueryFilter = new UserPrincipal(context);
+
+            // Case-insensitive substring match on account or display name; "" + turns a null name
+            // into an empty string. Empty criteria match every user.
+            using (PrincipalSearchResult<Principal> results = searcher.FindAll())
             {
-              user.DisplayName,
-              user.SamAccountName,
-              user.UserPrincipalName
-            });
+              foreach (Principal user in results.Where(u =>
+                ("" + u.SamAccountName).ToUpper().Contains(txtCriteria.Text.ToUpper()) ||
+                ("" + u.DisplayName).ToUpper().Contains(txtCriteria.Text.ToUpper())))
+              {
+                // The values follow the table's column order: DisplayName, SamAccountName, Name.
+                dtsUsers.Tables[0].Rows.Add(new object[]
+                {
+                  user.DisplayName,
+                  user.SamAccountName,
+                  user.UserPrincipalName
+                });
+              }
+            }
           }
 
           e.Handled = true;
         }
-        catch
+        catch (Exception exception)
         {
+          // A failed search shows its error over the emptied list.
+          MessageErreur.Afficher(exception);
         }
       }
     }

@@ -58,15 +58,21 @@ namespace CALRITRA.Belraren.TAI
                         ms = new MemoryStream(page.Donnees);
                         m = new Metafile(ms);
                         // Clone so the background image outlives the metafile and stream disposed
-                        // in the finally block.
+                        // in the finally block; the previous job's clone is released.
+                        Image precedente = BackgroundImage;
                         BackgroundImage = (Image)m.Clone();
+                        if (precedente != null)
+                        {
+                            precedente.Dispose();
+                        }
                         this.dossier = dossier;
                         this.numero = numero;
                     }
                 }
             }
-            catch
+            catch (Exception exception)
             {
+                CALRITRA.Belraren.Partagees.MessageErreur.Afficher(exception);
             }
             finally
             {

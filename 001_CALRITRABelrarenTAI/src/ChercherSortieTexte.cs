@@ -101,6 +101,9 @@ namespace CALRITRA.Belraren.TAI
 
         // Recrée les contrôles ; la zone choisie sur l'autre page n'est plus un choix.
         controleSortieTexte = null;
+        // The previous page's text boxes are disposed, which also removes them from the panel.
+        while (pnlSortiesTextes.Controls.Count > 0)
+          pnlSortiesTextes.Controls[0].Dispose();
         pnlSortiesTextes.Controls.Clear();
         pnlSortiesTextes.SuspendLayout();
 

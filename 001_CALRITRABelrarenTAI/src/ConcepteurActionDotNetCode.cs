@@ -100,7 +100,7 @@ namespace CALRITRA.Belraren.TAI
                 // The text is inserted at the caret. Any selected text is kept after it.
                 source.Text = source.Text.Substring( 0, source.SelectionStart ) +
                     insertion + source.Text.Substring( source.SelectionStart );
-                source.SelectionStart = curseurAvant + insertion.Length + 2 ;
+                source.SelectionStart = curseurAvant + insertion.Length ;
             }
         }
 
@@ -173,7 +173,7 @@ namespace CALRITRA.Belraren.TAI
                 this.lblSourceCode.ForeColor = Color.Red;
                 this.ttpErreur.SetToolTip( this.lblSourceCode, "La définition du code source est obligatoire." );
                 // This brings the Code tab forward so the flagged label is visible.
-                this.tbpCode.Select();
+                this.tbc.SelectedTab = this.tbpCode;
                 valide = false;
             }
             else

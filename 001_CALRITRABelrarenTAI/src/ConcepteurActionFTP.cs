@@ -646,6 +646,8 @@ namespace CALRITRA.Belraren.TAI {
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "...";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConcepteurAction_FormClosing);
+			this.Load += new System.EventHandler(this.ConcepteurAction_Load);
 			tbcAutres.ResumeLayout(false);
 			tbcAutres.PerformLayout();
 			this.pnlBandeau.ResumeLayout(false);

@@ -104,7 +104,7 @@ namespace CALRITRA.Belraren.TAI
                 this.ttpErreur.SetToolTip(this.lblDestination, "La définition de la destination est obligatoire.");
                 // All required fields are on this tab page, so it is brought forward to show the
                 // flagged labels.
-                this.tbcFichierTexte.Select();
+                this.tbc.SelectedTab = this.tbcFichierTexte;
                 validationOk = false;
             }
             else
@@ -117,7 +117,7 @@ namespace CALRITRA.Belraren.TAI
             {
                 this.lblEncodage.ForeColor = Color.Red;
                 this.ttpErreur.SetToolTip(this.lblEncodage, "La définition du codage de caractères est obligatoire.");
-                this.tbcFichierTexte.Select();
+                this.tbc.SelectedTab = this.tbcFichierTexte;
                 validationOk = false;
             }
             else
@@ -130,7 +130,7 @@ namespace CALRITRA.Belraren.TAI
             {
                 this.lblTexte.ForeColor = Color.Red;
                 this.ttpErreur.SetToolTip(this.lblTexte, "La définition d'un texte à générer est obligatoire.");
-                this.tbcFichierTexte.Select();
+                this.tbc.SelectedTab = this.tbcFichierTexte;
                 validationOk = false;
             }
             else

@@ -55,7 +55,7 @@ namespace CALRITRA.Belraren.TAI
         private System.Windows.Forms.DataGridView dgvTampons;
         private System.Windows.Forms.PictureBox picLogo;
         private System.Windows.Forms.Panel pnlBandeau;
-        [DllImport("winspool.drv", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Unicode)]
+        [DllImport("winspool.drv", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Unicode, SetLastError=true)]
         private static extern int DocumentProperties(int hwnd, int hPrinter, string pDeviceName, System.IntPtr pDevModeOutput, System.IntPtr pDevModeInput, int fMode);
         /// <summary>
         /// numero is the index of an existing step in procedure.Actions, or -1 to create a new one.
@@ -78,11 +78,11 @@ namespace CALRITRA.Belraren.TAI
                     this.cboImprimante.Items.Add(item);
                 }
             }
-            // With more than one entry the second one is preselected. A single entry leaves the
-            // list with no selection.
-            if (this.cboImprimante.Items.Count > 1)
+            // The first installed printer is preselected. Without one the list is left with no
+            // selection.
+            if (PrinterSettings.InstalledPrinters.Count > 0)
             {
-                this.cboImprimante.SelectedIndex = 1;
+                this.cboImprimante.SelectedIndex = 0;
             }
             this.procedure = procedure;
             if (numero > -1)

@@ -451,7 +451,7 @@ namespace CALRITRA.Belraren.TAI
 			// ofdPDF
 			// 
 			this.ofdPDF.CheckFileExists = false;
-			this.ofdPDF.DefaultExt = "*.pdf";
+			this.ofdPDF.DefaultExt = "pdf";
 			this.ofdPDF.Filter = "Fichiers Adobe PDF (*.pdf)|*.pdf|Tous les fichiers|*.*";
 			this.ofdPDF.Title = "Ouvrir";
 			this.ofdPDF.ValidateNames = false;

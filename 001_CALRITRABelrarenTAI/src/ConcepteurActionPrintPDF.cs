@@ -16,7 +16,7 @@ namespace CALRITRA.Belraren.TAI
 		#region Imports
 
 		// Method : DocumentProperties
-		[DllImport( "winspool.drv", CharSet = CharSet.Unicode, SetLastError = false )]
+		[DllImport( "winspool.drv", CharSet = CharSet.Unicode, SetLastError = true )]
 		static extern int DocumentProperties( IntPtr hwnd, IntPtr hPrinter, [MarshalAs( UnmanagedType.LPWStr )] string pDeviceName, IntPtr pDevModeOutput, IntPtr pDevModeInput, int fMode );
 
 		#endregion

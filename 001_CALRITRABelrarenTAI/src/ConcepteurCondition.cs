@@ -169,6 +169,24 @@ namespace CALRITRA.Belraren.TAI
                 ttpErreur.SetToolTip(this.gpbValeurs, "");
             }
 
+            // A value that does not read as a number or a date (pasted, or kept from a variable of
+            // another type) is refused; only the placeholder of a "change" condition is not read.
+            if (ok && ProceduresTraitement.Condition.OperateurIntitule(this.cboOperateur.Text) != ProceduresTraitement.OperateurConditionnel.CHANGE)
+            {
+                foreach (string valeur in this.lstValeurs.Items)
+                {
+                    decimal nombre;
+                    DateTime date;
+                    if ((variableSelectionnee.Type == ProceduresTraitement.TypeVariable.NUMERIQUE && !decimal.TryParse(valeur, out nombre))
+                        || (variableSelectionnee.Type == ProceduresTraitement.TypeVariable.DATE && !DateTime.TryParse(valeur, out date)))
+                    {
+                        this.gpbValeurs.ForeColor = Color.Red;
+                        ttpErreur.SetToolTip(this.gpbValeurs, "La valeur « " + valeur + " » n'est pas du type de la variable.");
+                        ok = false;
+                    }
+                }
+            }
+
             if (!ok)
             {
                 Console.Beep();
@@ -196,7 +214,7 @@ namespace CALRITRA.Belraren.TAI
                         break;
 
                     case ProceduresTraitement.TypeVariable.NUMERIQUE:
-                        // A value that doesn't parse is saved as 0.
+                        // Only the placeholder of a "change" condition doesn't parse; it is saved as 0.
                         try
                         {
                             ((object[])this.condition.OperandeDroite)[rang] = Convert.ToDecimal(valeur);
@@ -208,7 +226,8 @@ namespace CALRITRA.Belraren.TAI
                         break;
 
                     case ProceduresTraitement.TypeVariable.DATE:
-                        // A date that doesn't parse is saved as 1900-01-01 00:00:00.
+                        // Only the placeholder of a "change" condition doesn't parse; it is saved as
+                        // 1900-01-01 00:00:00.
                         try
                         {
                             ((object[])this.condition.OperandeDroite)[rang] = Convert.ToDateTime(valeur);

@@ -468,7 +468,7 @@ namespace CALRITRA.Belraren.TAI
             // nudCritereLigne
             // 
             this.nudCritereLigne.Location = new System.Drawing.Point( 153, 68 );
-            this.nudCritereLigne.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
+            this.nudCritereLigne.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
             this.nudCritereLigne.Name = "nudCritereLigne";
             this.nudCritereLigne.Size = new System.Drawing.Size( 56, 20 );
             this.nudCritereLigne.TabIndex = 4;
@@ -477,7 +477,7 @@ namespace CALRITRA.Belraren.TAI
             // nudCriterePosition
             // 
             this.nudCriterePosition.Location = new System.Drawing.Point( 153, 92 );
-            this.nudCriterePosition.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
+            this.nudCriterePosition.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
             this.nudCriterePosition.Minimum = new decimal( new int[] { 1, 0, 0, -2147483648 } );
             this.nudCriterePosition.Name = "nudCriterePosition";
             this.nudCriterePosition.Size = new System.Drawing.Size( 56, 20 );
@@ -488,8 +488,8 @@ namespace CALRITRA.Belraren.TAI
             // nudValeurLigne
             // 
             this.nudValeurLigne.Location = new System.Drawing.Point( 153, 19 );
-            this.nudValeurLigne.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
-            this.nudValeurLigne.Minimum = new decimal( new int[] { 65535, 0, 0, -2147483648 } );
+            this.nudValeurLigne.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
+            this.nudValeurLigne.Minimum = new decimal( new int[] { 32768, 0, 0, -2147483648 } );
             this.nudValeurLigne.Name = "nudValeurLigne";
             this.nudValeurLigne.Size = new System.Drawing.Size( 56, 20 );
             this.nudValeurLigne.TabIndex = 1;
@@ -498,8 +498,8 @@ namespace CALRITRA.Belraren.TAI
             // nudValeurPosition
             // 
             this.nudValeurPosition.Location = new System.Drawing.Point( 153, 45 );
-            this.nudValeurPosition.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
-            this.nudValeurPosition.Minimum = new decimal( new int[] { 65535, 0, 0, -2147483648 } );
+            this.nudValeurPosition.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
+            this.nudValeurPosition.Minimum = new decimal( new int[] { 32768, 0, 0, -2147483648 } );
             this.nudValeurPosition.Name = "nudValeurPosition";
             this.nudValeurPosition.Size = new System.Drawing.Size( 56, 20 );
             this.nudValeurPosition.TabIndex = 3;
@@ -508,7 +508,7 @@ namespace CALRITRA.Belraren.TAI
             // nudValeurCaractere
             // 
             this.nudValeurCaractere.Location = new System.Drawing.Point( 153, 71 );
-            this.nudValeurCaractere.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
+            this.nudValeurCaractere.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
             this.nudValeurCaractere.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
             this.nudValeurCaractere.Name = "nudValeurCaractere";
             this.nudValeurCaractere.Size = new System.Drawing.Size( 56, 20 );
@@ -519,7 +519,7 @@ namespace CALRITRA.Belraren.TAI
             // nudValeurLongueur
             // 
             this.nudValeurLongueur.Location = new System.Drawing.Point( 153, 97 );
-            this.nudValeurLongueur.Maximum = new decimal( new int[] { 65536, 0, 0, 0 } );
+            this.nudValeurLongueur.Maximum = new decimal( new int[] { 32767, 0, 0, 0 } );
             this.nudValeurLongueur.Minimum = new decimal( new int[] { 1, 0, 0, -2147483648 } );
             this.nudValeurLongueur.Name = "nudValeurLongueur";
             this.nudValeurLongueur.Size = new System.Drawing.Size( 56, 20 );

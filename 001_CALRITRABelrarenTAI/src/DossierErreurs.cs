@@ -227,8 +227,9 @@ namespace CALRITRA.Belraren.TAI
               // Soumission du travail d'impression en exécution
               T.Deplacer (Moteur.DossierReception);
             }
-            catch
+            catch (Exception excep)
             {
+              MessageErreur.Afficher (excep);
             }
             finally
             {
@@ -240,13 +241,14 @@ namespace CALRITRA.Belraren.TAI
         else
         {
           TravailImpression T = null;
+          ExecutePrintJobInError T1 = null;
           try
           {
             // Le nom du travail d'impression
             string nomTravail = (string)jgexTravauxErreurs.SelectedItems[0].GetRow().Cells[0].Value;
             // Chargement du travail d'impression
             T = new TravailImpression(Moteur.DossierErreurs, nomTravail);
-            ExecutePrintJobInError T1 = new ExecutePrintJobInError(T);
+            T1 = new ExecutePrintJobInError(T);
             if (T1.ShowDialog () == DialogResult.OK)
             {
               // Mémorisation des indications modifiées
@@ -256,14 +258,18 @@ namespace CALRITRA.Belraren.TAI
               // Soumission du travail d'impression en exécution
               T.Deplacer (Moteur.DossierReception);
             }
-            T1.Close();
-            T1.Dispose();
           }
-          catch
+          catch (Exception excep)
           {
+            MessageErreur.Afficher (excep);
           }
           finally
           {
+            if (T1 != null)
+            {
+              T1.Close();
+              T1.Dispose();
+            }
             if (T != null)
               T.Dispose();
           }
@@ -351,7 +357,14 @@ namespace CALRITRA.Belraren.TAI
                                    MessageBoxButtons.YesNo,
                                    MessageBoxIcon.Question,
                                    MessageBoxDefaultButton.Button2) == DialogResult.No)
+              {
+                // Nothing is moved; the list, whose preview was freed, is shown again and the
+                // dialog released.
+                listerDossierErreurs();
+                F.Close();
+                F.Dispose();
                 return;
+              }
               foreach (string fichier in fichiers)
                 File.Delete(fichier);
             }

@@ -197,13 +197,16 @@ namespace CALRITRA.Belraren.TAI
                         // folder.
                         foreach (FileInfo fileRenomme in diModeles.GetFiles((String)jgexTravauxModeles.GetRow().Cells[0].Value + ".*", SearchOption.TopDirectoryOnly))
                             fileRenomme.MoveTo(Moteur.DossierModeles + "\\" + nomModele.Nom + fileRenomme.Extension);
+                        // Once every file is renamed, the grid cell is updated in place instead of
+                        // reloading the folder.
+                        jgexTravauxModeles.GetRow().Cells[0].Value = nomModele.Nom;
                     }
                     catch (Exception ex)
                     {
                         MessageErreur.Afficher(ex);
+                        // Some files may have been renamed: the list shows the folder as it is.
+                        listerDossierModeles();
                     }
-                    // The grid cell is updated in place instead of reloading the folder.
-                    jgexTravauxModeles.GetRow().Cells[0].Value = nomModele.Nom;
                 }
                 nomModele.Close();
                 nomModele.Dispose();

@@ -112,6 +112,12 @@ namespace CALRITRA.Belraren.TAI
         MessageBox.Show("Le nom doit être défini.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
       }
+      // A job's files share the text before the first dot, so a model's name holds none.
+      if (txtNom.Text.Contains("."))
+      {
+        MessageBox.Show("Le nom ne doit pas contenir de point.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        return;
+      }
       DialogResult = DialogResult.OK;
     }
     #endregion

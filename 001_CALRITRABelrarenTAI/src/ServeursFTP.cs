@@ -185,7 +185,7 @@ namespace CALRITRA.Belraren.TAI
 				this.txtNom.Text = serveur.Nom;
 				this.txtServeur.Text = serveur.Serveur;
 				// NumericUpDown rejects a value outside its Minimum..Maximum, so stored ports must
-				// lie in 1..65536 and retries in 1..10.
+				// lie in 1..65535 and retries in 1..10.
 				this.nudPort.Value = serveur.Port;
 				this.chkTlsExplicite.Checked = serveur.TlsExplicite;
 				this.txtUtilisateur.Text = serveur.Utilisateur;
@@ -610,7 +610,7 @@ namespace CALRITRA.Belraren.TAI
 			// 
 			this.nudPort.Location = new System.Drawing.Point(118, 71);
 			this.nudPort.Maximum = new decimal(new int[] {
-				65536,
+				65535,
 				0,
 				0,
 				0});
@@ -733,7 +733,7 @@ namespace CALRITRA.Belraren.TAI
 			// 
 			this.nudPortProxy.Location = new System.Drawing.Point(118, 273);
 			this.nudPortProxy.Maximum = new decimal(new int[] {
-				65536,
+				65535,
 				0,
 				0,
 				0});

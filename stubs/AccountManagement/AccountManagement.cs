@@ -13,8 +13,8 @@ namespace System.DirectoryServices.AccountManagement
     ApplicationDirectory = 2
   }
 
-  /// <summary>The store searched; here always the local /etc/passwd.</summary>
-  public class PrincipalContext
+  /// <summary>The store searched; here always the local /etc/passwd, which holds no connection to release.</summary>
+  public class PrincipalContext : IDisposable
   {
     public PrincipalContext(ContextType contextType)
     {
@@ -22,6 +22,10 @@ namespace System.DirectoryServices.AccountManagement
     }
 
     public ContextType ContextType { get; }
+
+    public void Dispose()
+    {
+    }
   }
 
   /// <summary>One account: sAMAccountName, display name, UPN and distinguished name.</summary>
@@ -93,7 +97,7 @@ namespace System.DirectoryServices.AccountManagement
   }
 
   /// <summary>Search results; enumerable as the principals found.</summary>
-  public class PrincipalSearchResult<T> : IEnumerable<T>
+  public class PrincipalSearchResult<T> : IEnumerable<T>, IDisposable
   {
     private readonly List<T> items;
 
@@ -111,12 +115,20 @@ namespace System.DirectoryServices.AccountManagement
     {
       return GetEnumerator();
     }
+
+    public void Dispose()
+    {
+    }
   }
 
   /// <summary>Lists every account of /etc/passwd; the query filter is not applied (callers filter).</summary>
-  public class PrincipalSearcher
+  public class PrincipalSearcher : IDisposable
   {
     public Principal QueryFilter { get; set; }
+
+    public void Dispose()
+    {
+    }
 
     public PrincipalSearchResult<Principal> FindAll()
     {

@@ -296,6 +296,11 @@ namespace CALRITRA.Belraren.TAI.UserControls
 	  {
 		components.Dispose();
 	  }
+	  // The print job, its page metafile and their stream are released with the control.
+	  if (disposing)
+	  {
+		Free();
+	  }
 	  base.Dispose(disposing);
 	}
 
