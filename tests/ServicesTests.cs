@@ -148,10 +148,13 @@ namespace CALRITRA.Belraren.TAI.Tests
             string sorties = Path.Combine(essai.Racine, "Sorties");
             Directory.CreateDirectory(sorties);
             essai.EcrireSorties(sorties);
+            // The first pass fails without its processed-jobs folder; the service still makes the next one.
+            Directory.Delete(Moteur.DossierTemporaire);
             ServiceTraitementEssai service = new ServiceTraitementEssai();
             service.Demarrer();
             attendre(() => Moteur.InitializedAt.Year > 1900);
             Thread.Sleep(200);
+            Directory.CreateDirectory(Moteur.DossierTemporaire);
             File.Copy(TraitementTests.Exemple("Factures.tai"), Path.Combine(Moteur.DossierProcedures, "Factures.tai"));
             TraitementTests.DeposerExemple();
 
@@ -161,6 +164,14 @@ namespace CALRITRA.Belraren.TAI.Tests
             service.Arreter();
 
             Assert.True(File.Exists(Path.Combine(sorties, "MARTIN.txt")));
+        }
+
+        [Fact]
+        public void J21_UnServiceDontLeMoteurNeSeChargePasNeDemarrePas()
+        {
+            File.WriteAllText(Moteur.FichierParametres, "<Parametres>");
+
+            Assert.ThrowsAny<Exception>(() => new ServiceTraitementEssai().Demarrer());
         }
 
         [Fact]

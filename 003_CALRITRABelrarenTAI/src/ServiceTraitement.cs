@@ -78,9 +78,10 @@ namespace CALRITRA.Belraren.TAI
             }
             catch (Exception excep)
             {
-                // A start failure is only logged. OnStart returns normally, so the service still
-                // appears started.
+                // A start failure is logged, then thrown again so that the service does not
+                // appear started without its processing thread.
                 EventLog.WriteEntry(excep.ToString(), EventLogEntryType.Error);
+                throw;
             }
         }
 
@@ -142,78 +143,88 @@ namespace CALRITRA.Belraren.TAI
                 {
                     this.signalTraitement.WaitOne();
 
-                    if (this.reinitialiserMoteur)
+                    // A failing pass (inbox unreachable, a file that cannot be deleted) is logged;
+                    // the loop goes on and waits for the next wake-up. The abort of the thread
+                    // when the service stops is left to the outer catch.
+                    try
                     {
-                        this.reinitialiserMoteur = false;
-
-                        // Handlers must be detached before reinitialising, while the old procedure
-                        // set is still reachable. Otherwise the old procedures keep references to
-                        // this service.
-                        disconnectEvents();
-                        Moteur.Initialiser();
-                        // The reloaded procedures start with no subscribers and need the handlers
-                        // attached again.
-                        connectEvents();
-                    }
-
-
-                    FileInfo[] travaux = new DirectoryInfo(Moteur.DossierReception).GetFiles("*.inf", SearchOption.TopDirectoryOnly);
-                    // Jobs are processed oldest first by file creation time.
-                    Array.Sort<FileInfo>(travaux, this.compareFileInfo);
-
-                    foreach (FileInfo fichierInf in travaux)
-                    {
-                        String nomTravail = fichierInf.Name;
-
-                        try
+                        if (this.reinitialiserMoteur)
                         {
-                            // The base name is cut at the first dot. For example, "ab12.inf" gives
-                            // "ab12" and the data file "ab12.emf", while "a.b.inf" gives "a",
-                            // which also matches the other files of "a".
-                            String nomFichierInf = nomTravail.Substring(nomTravail.LastIndexOf('\\') + 1).Split('.')[0];
-                            String nomFichierEmf = Moteur.DossierReception + @"\" + nomFichierInf + ".emf";
+                            this.reinitialiserMoteur = false;
 
-                            // A missing or zero-length .emf is treated as an unusable job. Every
-                            // file sharing the base name is deleted so the .inf is not picked up
-                            // again on every pass.
-                            if (File.Exists(nomFichierEmf) && (new FileInfo(nomFichierEmf).Length > 0))
+                            // Handlers must be detached before reinitialising, while the old procedure
+                            // set is still reachable. Otherwise the old procedures keep references to
+                            // this service.
+                            disconnectEvents();
+                            Moteur.Initialiser();
+                            // The reloaded procedures start with no subscribers and need the handlers
+                            // attached again.
+                            connectEvents();
+                        }
+
+
+                        FileInfo[] travaux = new DirectoryInfo(Moteur.DossierReception).GetFiles("*.inf", SearchOption.TopDirectoryOnly);
+                        // Jobs are processed oldest first by file creation time.
+                        Array.Sort<FileInfo>(travaux, this.compareFileInfo);
+
+                        foreach (FileInfo fichierInf in travaux)
+                        {
+                            String nomTravail = fichierInf.Name;
+
+                            try
                             {
-                                Moteur.TraiterTravailImpression(Moteur.DossierReception, nomFichierInf);
+                                // The base name is cut at the first dot. For example, "ab12.inf" gives
+                                // "ab12" and the data file "ab12.emf", while "a.b.inf" gives "a",
+                                // which also matches the other files of "a".
+                                String nomFichierInf = nomTravail.Substring(nomTravail.LastIndexOf('\\') + 1).Split('.')[0];
+                                String nomFichierEmf = Moteur.DossierReception + @"\" + nomFichierInf + ".emf";
+
+                                // A missing or zero-length .emf is treated as an unusable job. Every
+                                // file sharing the base name is deleted so the .inf is not picked up
+                                // again on every pass.
+                                if (File.Exists(nomFichierEmf) && (new FileInfo(nomFichierEmf).Length > 0))
+                                {
+                                    Moteur.TraiterTravailImpression(Moteur.DossierReception, nomFichierInf);
     
-                                // restartRequired is set by the OutOfMemoryException handler while
-                                // the job runs. The remaining jobs are left in the inbox for the
-                                // next start.
-                                if (this.restartRequired)
+                                    // restartRequired is set by the OutOfMemoryException handler while
+                                    // the job runs. The remaining jobs are left in the inbox for the
+                                    // next start.
+                                    if (this.restartRequired)
+                                    {
+                                        this.Stop();
+                                        break;
+                                    }
+                                }
+                                else
                                 {
-                                    this.Stop();
-                                    break;
+                                    foreach (String fichier in Directory.GetFiles(Moteur.DossierReception, nomFichierInf + ".*", SearchOption.TopDirectoryOnly))
+                                    {
+                                        File.Delete(fichier);
+                                    }
                                 }
                             }
-                            else
+                            catch (Exception excep)
                             {
-                                foreach (String fichier in Directory.GetFiles(Moteur.DossierReception, nomFichierInf + ".*", SearchOption.TopDirectoryOnly))
-                                {
-                                    File.Delete(fichier);
-                                }
+                                // The per-job catch keeps one failing job from stopping the rest of
+                                // the pass.
+                                this.logError(excep);
                             }
                         }
-                        catch (Exception excep)
-                        {
-                            // The per-job catch keeps one failing job from stopping the rest of
-                            // the pass.
-                            this.logError(excep);
-                        }
-                    }
 
-                    // Runs after every pass, including passes that found no job.
-                    gererDossierTemporaire();
+                        // Runs after every pass, including passes that found no job.
+                        gererDossierTemporaire();
+                    }
+                    catch (Exception excep) when (!(excep is ThreadAbortException))
+                    {
+                        this.logError(excep);
+                    }
                 }
                 while (!this.restartRequired);
             }
             catch (Exception excep)
             {
-                // Anything reaching here ends the processing thread. The service process keeps
-                // running but no further passes occur.
+                // Only the abort of the thread when the service stops reaches here, each pass
+                // catching its own errors.
                 this.logError(excep);
             }
         }
