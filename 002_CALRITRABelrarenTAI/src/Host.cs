@@ -29,6 +29,8 @@ namespace CALRITRA.Belraren.TAI
             catch (Exception exception)
             {
                 EventLog.WriteEntry(exception.ToString(), EventLogEntryType.Error);
+                // Thrown again, so that the service does not appear running with no endpoint.
+                throw;
             }
         }
         protected override void OnStop()
