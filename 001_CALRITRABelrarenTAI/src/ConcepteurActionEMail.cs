@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Net.Mail;
 
-using CALRITRA.Belraren.TAI.RM;
-
 using CALRITRA.Belraren.TAI.ProceduresTraitement;
 
 namespace CALRITRA.Belraren.TAI

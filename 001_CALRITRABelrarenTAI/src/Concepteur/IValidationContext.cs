@@ -1,4 +1,3 @@
-using CALRITRA.Fichiers.Csv.V2;
 using Janus.Windows.GridEX;
 using System.Collections.Generic;
 
