@@ -366,16 +366,16 @@ namespace CALRITRA.Belraren.TAI
         {
             // ToolStripItem.ToString returns its Text. For "Mois : Date^MM", the index of ':' is
             // 5, so the substring from 7 gives "{Date^MM}".
-            string text = "{" + sender.ToString().Substring(
+            string insertion = "{" + sender.ToString().Substring(
                 sender.ToString().IndexOf(":") + 2) + "}";
 
             int location = variablesMenuSourceControl.SelectionStart;
             variablesMenuSourceControl.Text = variablesMenuSourceControl.Text.Substring(
-                0, variablesMenuSourceControl.SelectionStart) + text + variablesMenuSourceControl.Text.Substring(
+                0, variablesMenuSourceControl.SelectionStart) + insertion + variablesMenuSourceControl.Text.Substring(
                 variablesMenuSourceControl.SelectionStart);
             // The caret goes after the inserted text including its braces, for the same reason as
             // in VariablesMenu_ItemClicked.
-            variablesMenuSourceControl.SelectionStart = location + text.Length;
+            variablesMenuSourceControl.SelectionStart = location + insertion.Length;
         }
     }
 }

@@ -48,8 +48,8 @@ namespace CALRITRA.Belraren.TAI
             this.cboEncodage.BindingContext = this.BindingContext;
             foreach (var encodingInfo in System.Text.Encoding.GetEncodings())
             {
-                var cb = encodingInfo.CodePage.ToString() + " : " + encodingInfo.Name + " / " + encodingInfo.DisplayName;
-                this.dttEncodage.Rows.Add(new object[] { encodingInfo.CodePage, cb });
+                var libelle = encodingInfo.CodePage.ToString() + " : " + encodingInfo.Name + " / " + encodingInfo.DisplayName;
+                this.dttEncodage.Rows.Add(new object[] { encodingInfo.CodePage, libelle });
                 // Code page 1252 is the default. The row was just added, so its index is Count -
                 // 1, and combo items follow table rows because cboEncodage is bound to
                 // dtsEncodages.

@@ -65,16 +65,16 @@ namespace CALRITRA.Belraren.TAI
         {
             this.nomImprimante = "";
             this.InitializeComponent();
-            foreach (string str in PrinterSettings.InstalledPrinters)
+            foreach (string imprimante in PrinterSettings.InstalledPrinters)
             {
-                this.cboImprimante.Items.Add(str);
+                this.cboImprimante.Items.Add(imprimante);
             }
             this.cboImprimante.Items.Add(ConstantStrings.DummyVariablePromptUser);
-            foreach (Variable current in procedure.Variables.Values)
+            foreach (Variable variable in procedure.Variables.Values)
             {
-                if (current.Type == TypeVariable.Chaine)
+                if (variable.Type == TypeVariable.Chaine)
                 {
-                    string item = "{" + current.Nom + "}";
+                    string item = "{" + variable.Nom + "}";
                     this.cboImprimante.Items.Add(item);
                 }
             }
@@ -90,9 +90,9 @@ namespace CALRITRA.Belraren.TAI
                 // The stamps are cloned so edits in this dialog leave the step untouched until
                 // Valider; Annuler discards them.
                 this.action = (CALRITRA.Belraren.TAI.ProceduresTraitement.ActionImprimer) this.procedure.Actions[numero];
-                foreach (Tampon tampon2 in this.action.Tampons)
+                foreach (Tampon tampon in this.action.Tampons)
                 {
-                    this.tampons.Add((Tampon) tampon2.Clone());
+                    this.tampons.Add((Tampon) tampon.Clone());
                 }
                 if (this.action.NomImprimante == "")
                 {
@@ -143,71 +143,71 @@ namespace CALRITRA.Belraren.TAI
         /// </summary>
         private void afficherTampon(int numeroTampon, Tampon tampon)
         {
-            string str = "";
+            string description = "";
             if (tampon.Texte != "")
             {
-                str = "Texte : " + tampon.Texte;
+                description = "Texte : " + tampon.Texte;
             }
             if (tampon.Image != "")
             {
-                str = str + ((str == "") ? "" : ", ") + "Image : " + tampon.Image;
+                description = description + ((description == "") ? "" : ", ") + "Image : " + tampon.Image;
             }
             if (numeroTampon <= this.dgvTampons.RowCount)
             {
-                this.dgvTampons.Rows[numeroTampon].Cells[this.colDescriptionTampon.Index].Value = str;
+                this.dgvTampons.Rows[numeroTampon].Cells[this.colDescriptionTampon.Index].Value = description;
             }
             else
             {
-                this.dgvTampons.Rows.Add(new object[] { numeroTampon, str });
+                this.dgvTampons.Rows.Add(new object[] { numeroTampon, description });
             }
         }
 
         private void btnAjouterTampon_Click(object sender, System.EventArgs e)
         {
-            ConcepteurTampon tampon = new ConcepteurTampon(this.procedure, null);
-            if (tampon.ShowDialog() == DialogResult.OK)
+            ConcepteurTampon concepteur = new ConcepteurTampon(this.procedure, null);
+            if (concepteur.ShowDialog() == DialogResult.OK)
             {
-                Tampon item = tampon.Tampon;
-                this.afficherTampon(this.dgvTampons.RowCount + 1, item);
-                this.tampons.Add(item);
+                Tampon tampon = concepteur.Tampon;
+                this.afficherTampon(this.dgvTampons.RowCount + 1, tampon);
+                this.tampons.Add(tampon);
             }
-            tampon.Close();
-            tampon.Dispose();
+            concepteur.Close();
+            concepteur.Dispose();
         }
 
         /// <summary>
         /// Swaps the selected stamp with the next one in both the list and the grid. For example,
-        /// selecting number 3 gives num 2: list items 2 and 3 swap, the rows get numbers 4 and 3,
+        /// selecting number 3 gives index 2: list items 2 and 3 swap, the rows get numbers 4 and 3,
         /// and the sort reorders them. The last row does not move.
         /// </summary>
         private void btnDescendreTampon_Click(object sender, System.EventArgs e)
         {
             if (this.dgvTampons.RowCount != 0)
             {
-                int num = ((int) this.dgvTampons.SelectedRows[0].Cells[this.colNumeroTampon.Index].Value) - 1;
-                if (num < (this.dgvTampons.RowCount - 1))
+                int index = ((int) this.dgvTampons.SelectedRows[0].Cells[this.colNumeroTampon.Index].Value) - 1;
+                if (index < (this.dgvTampons.RowCount - 1))
                 {
-                    this.tampons.Reverse(num, 2);
-                    this.dgvTampons.Rows[num].Cells[this.colNumeroTampon.Index].Value = num + 2;
-                    this.dgvTampons.Rows[num + 1].Cells[this.colNumeroTampon.Index].Value = num + 1;
+                    this.tampons.Reverse(index, 2);
+                    this.dgvTampons.Rows[index].Cells[this.colNumeroTampon.Index].Value = index + 2;
+                    this.dgvTampons.Rows[index + 1].Cells[this.colNumeroTampon.Index].Value = index + 1;
                     this.dgvTampons.Sort(this.colNumeroTampon, System.ComponentModel.ListSortDirection.Ascending);
                 }
             }
         }
 
         /// <summary>
-        /// Same swap toward the top. The first row (num 0) does not move.
+        /// Same swap toward the top. The first row (index 0) does not move.
         /// </summary>
         private void btnMonterTampon_Click(object sender, System.EventArgs e)
         {
             if (this.dgvTampons.RowCount != 0)
             {
-                int num = ((int) this.dgvTampons.SelectedRows[0].Cells[this.colNumeroTampon.Index].Value) - 1;
-                if (num > 0)
+                int index = ((int) this.dgvTampons.SelectedRows[0].Cells[this.colNumeroTampon.Index].Value) - 1;
+                if (index > 0)
                 {
-                    this.tampons.Reverse(num - 1, 2);
-                    this.dgvTampons.Rows[num - 1].Cells[this.colNumeroTampon.Index].Value = num + 1;
-                    this.dgvTampons.Rows[num].Cells[this.colNumeroTampon.Index].Value = num;
+                    this.tampons.Reverse(index - 1, 2);
+                    this.dgvTampons.Rows[index - 1].Cells[this.colNumeroTampon.Index].Value = index + 1;
+                    this.dgvTampons.Rows[index].Cells[this.colNumeroTampon.Index].Value = index;
                     this.dgvTampons.Sort(this.colNumeroTampon, System.ComponentModel.ListSortDirection.Ascending);
                 }
             }
@@ -220,13 +220,13 @@ namespace CALRITRA.Belraren.TAI
                 int index = ((int) this.dgvTampons.SelectedRows[0].Cells[this.colNumeroTampon.Index].Value) - 1;
                 if (this.tampons.Count > index)
                 {
-                    ConcepteurTampon tampon = new ConcepteurTampon(this.procedure, this.tampons[index]);
-                    if (tampon.ShowDialog() == DialogResult.OK)
+                    ConcepteurTampon concepteur = new ConcepteurTampon(this.procedure, this.tampons[index]);
+                    if (concepteur.ShowDialog() == DialogResult.OK)
                     {
                         this.afficherTampon(index, this.tampons[index]);
                     }
-                    tampon.Close();
-                    tampon.Dispose();
+                    concepteur.Close();
+                    concepteur.Dispose();
                 }
             }
         }
@@ -237,30 +237,30 @@ namespace CALRITRA.Belraren.TAI
         /// </summary>
         private void btnProprietes_Click(object sender, System.EventArgs e)
         {
-            int num;
-            System.IntPtr zero = System.IntPtr.Zero;
+            int resultat;
+            System.IntPtr pDevModeInput = System.IntPtr.Zero;
             System.IntPtr pDevModeOutput = System.IntPtr.Zero;
             try
             {
-                int num2 = 0;
+                int tailleDevMode = 0;
                 if ((this.cboImprimante.SelectedIndex == -1) || ((this.cboImprimante.Text.StartsWith("{") && this.cboImprimante.Text.EndsWith("}")) || (this.cboImprimante.Text == ConstantStrings.DummyVariablePromptUser)))
                 {
                     return;
                 }
                 // With fMode 0, DocumentProperties returns the byte size the output DEVMODE needs.
                 // That size is used both to allocate the buffer and, on success, to copy it back.
-                num2 = DocumentProperties(base.Handle.ToInt32(), 0, this.cboImprimante.Text, System.IntPtr.Zero, System.IntPtr.Zero, 0);
-                this.leverExceptionSysteme(num2);
-                pDevModeOutput = Marshal.AllocHGlobal(num2);
+                tailleDevMode = DocumentProperties(base.Handle.ToInt32(), 0, this.cboImprimante.Text, System.IntPtr.Zero, System.IntPtr.Zero, 0);
+                this.leverExceptionSysteme(tailleDevMode);
+                pDevModeOutput = Marshal.AllocHGlobal(tailleDevMode);
                 int fMode = 0;
                 // Saved settings seed the dialog only when they were captured for the printer
                 // still selected. Otherwise the driver starts from its defaults.
                 if ((this.nomImprimante == this.cboImprimante.Text) && (this.devmode != null))
                 {
-                    zero = Marshal.AllocHGlobal(this.devmode.Length);
+                    pDevModeInput = Marshal.AllocHGlobal(this.devmode.Length);
                     for (int i = 0; i < this.devmode.Length; i++)
                     {
-                        Marshal.WriteByte(zero, i, this.devmode[i]);
+                        Marshal.WriteByte(pDevModeInput, i, this.devmode[i]);
                     }
                     // 14 is DM_IN_BUFFER | DM_IN_PROMPT | DM_OUT_BUFFER (8 + 4 + 2): read the
                     // saved input buffer, show the dialog, write the result.
@@ -272,15 +272,15 @@ namespace CALRITRA.Belraren.TAI
                     // result, with no input buffer.
                     fMode = 6;
                 }
-                num = DocumentProperties(base.Handle.ToInt32(), 0, this.cboImprimante.Text, pDevModeOutput, zero, fMode);
-                this.leverExceptionSysteme(num);
+                resultat = DocumentProperties(base.Handle.ToInt32(), 0, this.cboImprimante.Text, pDevModeOutput, pDevModeInput, fMode);
+                this.leverExceptionSysteme(resultat);
                 // With DM_IN_PROMPT the call returns IDOK (1) only when the user confirms. Any
                 // other positive result leaves the previous settings and printer name in place.
-                if (num == 1)
+                if (resultat == 1)
                 {
                     this.nomImprimante = this.cboImprimante.Text;
-                    this.devmode = new byte[num2];
-                    for (int j = 0; j < num2; j++)
+                    this.devmode = new byte[tailleDevMode];
+                    for (int j = 0; j < tailleDevMode; j++)
                     {
                         this.devmode[j] = Marshal.ReadByte(pDevModeOutput, j);
                     }
@@ -294,9 +294,9 @@ namespace CALRITRA.Belraren.TAI
             {
                 // Both unmanaged buffers are freed here so they are released even after an
                 // exception or the early return.
-                if (zero != System.IntPtr.Zero)
+                if (pDevModeInput != System.IntPtr.Zero)
                 {
-                    Marshal.FreeHGlobal(zero);
+                    Marshal.FreeHGlobal(pDevModeInput);
                 }
                 if (pDevModeOutput != System.IntPtr.Zero)
                 {
@@ -329,7 +329,7 @@ namespace CALRITRA.Belraren.TAI
 
         private void btnValider_Click(object sender, System.EventArgs e)
         {
-            bool flag = true;
+            bool validationOk = true;
             // Trimming first makes a whitespace-only page list count as empty.
             this.txtPages.Text = this.txtPages.Text.Trim();
             // At least one page option or an explicit page list is required.
@@ -338,7 +338,7 @@ namespace CALRITRA.Belraren.TAI
                 this.lblPages.ForeColor = System.Drawing.Color.Red;
                 this.ttpErreur.SetToolTip(this.lblPages, "La définition d'au moins une page à imprimer est obligatoire");
                 this.tbpImprimante.Select();
-                flag = false;
+                validationOk = false;
             }
             else
             {
@@ -346,7 +346,7 @@ namespace CALRITRA.Belraren.TAI
                 this.ttpErreur.SetToolTip(this.lblPages, "");
             }
             // On failure DialogResult stays unset, so the form remains open for correction.
-            if (!flag)
+            if (!validationOk)
             {
                 System.Console.Beep();
             }
@@ -423,7 +423,7 @@ namespace CALRITRA.Belraren.TAI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ConcepteurActionImprimer));
-            System.Windows.Forms.TabPage tabPage = new System.Windows.Forms.TabPage();
+            System.Windows.Forms.TabPage tbpTampons = new System.Windows.Forms.TabPage();
             this.btnDescendreTampon = new Button();
             this.btnMonterTampon = new Button();
             this.dgvTampons = new System.Windows.Forms.DataGridView();
@@ -432,7 +432,7 @@ namespace CALRITRA.Belraren.TAI
             this.btnModifierTampon = new Button();
             this.btnSupprimerTampon = new Button();
             this.btnAjouterTampon = new Button();
-            System.Windows.Forms.TabPage page2 = new System.Windows.Forms.TabPage();
+            System.Windows.Forms.TabPage tbpAutres = new System.Windows.Forms.TabPage();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.lblDescription = new System.Windows.Forms.Label();
             this.grilleConditions = new GrilleConditions();
@@ -457,28 +457,28 @@ namespace CALRITRA.Belraren.TAI
             this.cmsVariables = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ttpAideContextuelle = new System.Windows.Forms.ToolTip(this.components);
             this.ttpErreur = new System.Windows.Forms.ToolTip(this.components);
-            tabPage.SuspendLayout();
+            tbpTampons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) this.dgvTampons).BeginInit();
-            page2.SuspendLayout();
+            tbpAutres.SuspendLayout();
             this.pnlBandeau.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) this.picLogo).BeginInit();
             this.tbc.SuspendLayout();
             this.tbpImprimante.SuspendLayout();
             base.SuspendLayout();
-            tabPage.Controls.Add(this.btnDescendreTampon);
-            tabPage.Controls.Add(this.btnMonterTampon);
-            tabPage.Controls.Add(this.dgvTampons);
-            tabPage.Controls.Add(this.btnModifierTampon);
-            tabPage.Controls.Add(this.btnSupprimerTampon);
-            tabPage.Controls.Add(this.btnAjouterTampon);
-            tabPage.ImageIndex = 1;
-            tabPage.Location = new System.Drawing.Point(4, 0x17);
-            tabPage.Name = "tbpTampons";
-            tabPage.Padding = new Padding(3);
-            tabPage.Size = new System.Drawing.Size(0x1af, 0xc7);
-            tabPage.TabIndex = 1;
-            tabPage.Text = "Tampons";
-            tabPage.UseVisualStyleBackColor = true;
+            tbpTampons.Controls.Add(this.btnDescendreTampon);
+            tbpTampons.Controls.Add(this.btnMonterTampon);
+            tbpTampons.Controls.Add(this.dgvTampons);
+            tbpTampons.Controls.Add(this.btnModifierTampon);
+            tbpTampons.Controls.Add(this.btnSupprimerTampon);
+            tbpTampons.Controls.Add(this.btnAjouterTampon);
+            tbpTampons.ImageIndex = 1;
+            tbpTampons.Location = new System.Drawing.Point(4, 0x17);
+            tbpTampons.Name = "tbpTampons";
+            tbpTampons.Padding = new Padding(3);
+            tbpTampons.Size = new System.Drawing.Size(0x1af, 0xc7);
+            tbpTampons.TabIndex = 1;
+            tbpTampons.Text = "Tampons";
+            tbpTampons.UseVisualStyleBackColor = true;
             this.btnDescendreTampon.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnDescendreTampon.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnDescendreTampon.Image = (Image) resourceManager.GetObject("btnDescendreTampon.Image");
@@ -583,17 +583,17 @@ namespace CALRITRA.Belraren.TAI
             this.ttpAideContextuelle.SetToolTip(this.btnAjouterTampon, "Ajouter un nouveau tampon.");
             this.btnAjouterTampon.UseVisualStyleBackColor = true;
             this.btnAjouterTampon.Click += new System.EventHandler(this.btnAjouterTampon_Click);
-            page2.Controls.Add(this.txtDescription);
-            page2.Controls.Add(this.lblDescription);
-            page2.Controls.Add(this.grilleConditions);
-            page2.ImageIndex = 2;
-            page2.Location = new System.Drawing.Point(4, 0x17);
-            page2.Name = "tbpAutres";
-            page2.Padding = new Padding(3);
-            page2.Size = new System.Drawing.Size(0x1af, 0xc7);
-            page2.TabIndex = 2;
-            page2.Text = "Autres";
-            page2.UseVisualStyleBackColor = true;
+            tbpAutres.Controls.Add(this.txtDescription);
+            tbpAutres.Controls.Add(this.lblDescription);
+            tbpAutres.Controls.Add(this.grilleConditions);
+            tbpAutres.ImageIndex = 2;
+            tbpAutres.Location = new System.Drawing.Point(4, 0x17);
+            tbpAutres.Name = "tbpAutres";
+            tbpAutres.Padding = new Padding(3);
+            tbpAutres.Size = new System.Drawing.Size(0x1af, 0xc7);
+            tbpAutres.TabIndex = 2;
+            tbpAutres.Text = "Autres";
+            tbpAutres.UseVisualStyleBackColor = true;
             this.txtDescription.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtDescription.Location = new System.Drawing.Point(0x3d, 6);
             this.txtDescription.Margin = new Padding(3, 3, 3, 6);
@@ -656,8 +656,8 @@ namespace CALRITRA.Belraren.TAI
             this.lblTrait.TabIndex = 0;
             this.tbc.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.tbc.Controls.Add(this.tbpImprimante);
-            this.tbc.Controls.Add(tabPage);
-            this.tbc.Controls.Add(page2);
+            this.tbc.Controls.Add(tbpTampons);
+            this.tbc.Controls.Add(tbpAutres);
             this.tbc.ImageList = this.imgOnglet;
             this.tbc.Location = new System.Drawing.Point(3, 0x5b);
             this.tbc.Name = "tbc";
@@ -784,10 +784,10 @@ namespace CALRITRA.Belraren.TAI
             this.Text = "...";
             base.FormClosing += new FormClosingEventHandler(this.ConcepteurAction_FormClosing);
             base.Load += new System.EventHandler(this.ConcepteurAction_Load);
-            tabPage.ResumeLayout(false);
+            tbpTampons.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize) this.dgvTampons).EndInit();
-            page2.ResumeLayout(false);
-            page2.PerformLayout();
+            tbpAutres.ResumeLayout(false);
+            tbpAutres.PerformLayout();
             this.pnlBandeau.ResumeLayout(false);
             this.pnlBandeau.PerformLayout();
             ((System.ComponentModel.ISupportInitialize) this.picLogo).EndInit();

@@ -91,20 +91,20 @@ namespace CALRITRA.Belraren.TAI
 			}
 			else if (sender is ComboBox)
 			{
-				ComboBox obj = (ComboBox)sender;
-				if (obj.SelectedItem == null && obj.SelectedValue == null && obj.Text != "")
+				ComboBox comboBox = (ComboBox)sender;
+				if (comboBox.SelectedItem == null && comboBox.SelectedValue == null && comboBox.Text != "")
 				{
-					obj.Text = obj.Text.Trim();
+					comboBox.Text = comboBox.Text.Trim();
 				}
 			}
 		}
 
 		private void btnValider_Click(object sender, EventArgs e)
 		{
-			short.TryParse(Toolbox.GetSelectedValueAsString(cboDureeArchivageCD), out var result);
-			short.TryParse(Toolbox.GetSelectedValueAsString(cboDureeConsultationArchives), out var result2);
+			short.TryParse(Toolbox.GetSelectedValueAsString(cboDureeArchivageCD), out var dureeArchivageCD);
+			short.TryParse(Toolbox.GetSelectedValueAsString(cboDureeConsultationArchives), out var dureeConsultationArchives);
 			// If the check fails, the dialog stays open and nothing is written to the action.
-			if (!CheckControl(result, result2))
+			if (!CheckControl(dureeArchivageCD, dureeConsultationArchives))
 			{
 				Console.Beep();
 				return;
@@ -176,8 +176,8 @@ namespace CALRITRA.Belraren.TAI
 			action.AjustementAffranchissement = Toolbox.GetSelectedValueAsString(cboAjustementAffranchissement);
 			action.ReduireImpression = Toolbox.GetSelectedValueAsString(cboReduireImpression);
 			action.Archivage = Toolbox.GetSelectedValueAsString(cboArchivage);
-			action.DureeConsultationArchives = result2;
-			action.DureeArchivageCD = result;
+			action.DureeConsultationArchives = dureeConsultationArchives;
+			action.DureeArchivageCD = dureeArchivageCD;
 			action.RestitutionEnvoi = Toolbox.GetSelectedValueAsString(cboRestitutionEnvoi);
 			action.DateProduction = txtDateProduction.Text;
 			action.AdresseFactureIdentifiant = txtAdrFacIdDestinataire.Text;
@@ -213,12 +213,12 @@ namespace CALRITRA.Belraren.TAI
 			// Documents are joined with CRLF and no trailing separator. For example, "a.pdf" and
 			// "b.pdf" give "a.pdf\r\nb.pdf". An empty list gives "".
 			action.Documents = "";
-			int num = 0;
+			int index = 0;
 			foreach (string item in lstDocuments.Items)
 			{
-				action.Documents += ((num > 0) ? "\r\n" : "");
+				action.Documents += ((index > 0) ? "\r\n" : "");
 				action.Documents += item;
-				num++;
+				index++;
 			}
 			action.Description = txtDescription.Text;
 			action.Conditions = grilleConditions.ObtenirConditions();

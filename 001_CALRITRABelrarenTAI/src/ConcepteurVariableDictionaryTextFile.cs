@@ -341,8 +341,8 @@ namespace CALRITRA.Belraren.TAI
             this.variable = (VariableDictionaryTextFile)procedure.CreerVariable
                             (NatureVariable.DictionaryTextFile, this.txtName.Text
             );
-            int typeSelect = this.cboType.SelectedIndex;
-            switch(typeSelect)
+            int selectedIndex = this.cboType.SelectedIndex;
+            switch(selectedIndex)
             {
                 case 0:
                     this.variable.Type = TypeVariable.Texte;
@@ -395,8 +395,8 @@ namespace CALRITRA.Belraren.TAI
                 this.variable.KeyValuePairsSeparator = this.cboKeyValuePairsSeparator.Text;
             }
             this.variable.Key = txtKey.Text;
-            typeSelect = this.cboSearchOperator.SelectedIndex;
-            switch(typeSelect)
+            selectedIndex = this.cboSearchOperator.SelectedIndex;
+            switch(selectedIndex)
             {
                 case 0:
                     this.variable.SearchOperator = VariableDictionaryTextFile.SearchOperators.Equal;
@@ -415,8 +415,8 @@ namespace CALRITRA.Belraren.TAI
                     break;
             }
             this.variable.IgnoreCase = chkIgnoreCase.Checked;
-            typeSelect = this.cboSearchMethod.SelectedIndex;
-            switch(typeSelect)
+            selectedIndex = this.cboSearchMethod.SelectedIndex;
+            switch(selectedIndex)
             {
                 case 0:
                     this.variable.SearchMethod = VariableDictionaryTextFile.SearchMethods.FindAll;

@@ -117,10 +117,10 @@ namespace CALRITRA.Belraren.TAI
 
         private void activerBoutons()
         {
-            bool ligne = lvwConditions.SelectedIndices.Count > 0;
+            bool ligneSelectionnee = lvwConditions.SelectedIndices.Count > 0;
             btnAjouter.Enabled = procedure != null;
-            btnModifier.Enabled = procedure != null && ligne;
-            btnSupprimer.Enabled = ligne;
+            btnModifier.Enabled = procedure != null && ligneSelectionnee;
+            btnSupprimer.Enabled = ligneSelectionnee;
         }
 
         private void lvwConditions_SelectedIndexChanged(object sender, EventArgs e)

@@ -37,7 +37,7 @@ namespace CALRITRA.Belraren.TAI
 			Janus.Windows.UI.CommandBars.UICommand cmdModifier = new Janus.Windows.UI.CommandBars.UICommand("Modifier");
 			Janus.Windows.UI.CommandBars.UICommand cmdCopier = new Janus.Windows.UI.CommandBars.UICommand("Copier");
 			Janus.Windows.UI.CommandBars.UICommand cmdSupprimer = new Janus.Windows.UI.CommandBars.UICommand("Supprimer");
-			Janus.Windows.UI.CommandBars.UICommand cmdAxAutoCreerValvavik = new Janus.Windows.UI.CommandBars.UICommand("ManageConstants");
+			Janus.Windows.UI.CommandBars.UICommand cmdManageConstants = new Janus.Windows.UI.CommandBars.UICommand("ManageConstants");
 			Janus.Windows.UI.CommandBars.UICommand cmdActualiser = new Janus.Windows.UI.CommandBars.UICommand("Actualiser");
 			Janus.Windows.UI.CommandBars.UICommand cmdCreer1 = new Janus.Windows.UI.CommandBars.UICommand("Creer");
 			Janus.Windows.UI.CommandBars.UICommand cmdModifier1 = new Janus.Windows.UI.CommandBars.UICommand("Modifier");
@@ -45,7 +45,7 @@ namespace CALRITRA.Belraren.TAI
 			Janus.Windows.UI.CommandBars.UICommand cmdSupprimer1 = new Janus.Windows.UI.CommandBars.UICommand("Supprimer");
 			Janus.Windows.UI.CommandBars.UICommand cmdActive1 = new Janus.Windows.UI.CommandBars.UICommand("Active");
 			Janus.Windows.UI.CommandBars.UICommand cmdSeparator = new Janus.Windows.UI.CommandBars.UICommand("Separator");
-			Janus.Windows.UI.CommandBars.UICommand cmdAxAutoCreerValvavik1 = new Janus.Windows.UI.CommandBars.UICommand("ManageConstants");
+			Janus.Windows.UI.CommandBars.UICommand cmdManageConstants1 = new Janus.Windows.UI.CommandBars.UICommand("ManageConstants");
 			Janus.Windows.UI.CommandBars.UICommand cmdSeparator1 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
 			Janus.Windows.UI.CommandBars.UICommand cmdActualiser1 = new Janus.Windows.UI.CommandBars.UICommand("Actualiser");
 			Janus.Windows.UI.CommandBars.UICommandBar uicbBarreOutilsProcedures = new Janus.Windows.UI.CommandBars.UICommandBar();
@@ -143,12 +143,12 @@ namespace CALRITRA.Belraren.TAI
 			cmdSupprimer.Name = "cmdSupprimer";
 			cmdSupprimer.Text = "Supprimer les procédures sélectionnées";
 			// 
-			// cmdAxAutoCreerValvavik
+			// cmdManageConstants
 			// 
-			cmdAxAutoCreerValvavik.Image = ((System.Drawing.Image)(resources.GetObject("cmdManageConstants.Image")));
-			cmdAxAutoCreerValvavik.Key = "ManageConstants";
-			cmdAxAutoCreerValvavik.Name = "cmdManageConstants";
-			cmdAxAutoCreerValvavik.Text = "Gérer les constantes";
+			cmdManageConstants.Image = ((System.Drawing.Image)(resources.GetObject("cmdManageConstants.Image")));
+			cmdManageConstants.Key = "ManageConstants";
+			cmdManageConstants.Name = "cmdManageConstants";
+			cmdManageConstants.Text = "Gérer les constantes";
 			// 
 			// cmdActualiser
 			// 
@@ -198,12 +198,12 @@ namespace CALRITRA.Belraren.TAI
 			cmdSeparator.Key = "Separator";
 			cmdSeparator.Name = "Separator3";
 			// 
-			// cmdAxAutoCreerValvavik1
+			// cmdManageConstants1
 			// 
-			cmdAxAutoCreerValvavik1.Key = "ManageConstants";
-			cmdAxAutoCreerValvavik1.Name = "ManageConstants1";
-			cmdAxAutoCreerValvavik1.Text = "Constantes";
-			cmdAxAutoCreerValvavik1.ToolTipText = "Gérer les constantes";
+			cmdManageConstants1.Key = "ManageConstants";
+			cmdManageConstants1.Name = "ManageConstants1";
+			cmdManageConstants1.Text = "Constantes";
+			cmdManageConstants1.ToolTipText = "Gérer les constantes";
 			// 
 			// cmdSeparator1
 			// 
@@ -228,7 +228,7 @@ namespace CALRITRA.Belraren.TAI
 			cmdSupprimer1,
 			cmdActive1,
 			cmdSeparator,
-			cmdAxAutoCreerValvavik1,
+			cmdManageConstants1,
 			cmdSeparator1,
 			cmdActualiser1});
 			uicbBarreOutilsProcedures.Key = "BarreOutilsProcedures";
@@ -255,7 +255,7 @@ namespace CALRITRA.Belraren.TAI
 			cmdActualiser,
 			this.cmdActive,
 			cmdCopier,
-			cmdAxAutoCreerValvavik});
+			cmdManageConstants});
 			this.uicControleur.ContainerControl = this;
 			this.uicControleur.ContextMenus.AddRange(new Janus.Windows.UI.CommandBars.UIContextMenu[] {
 			MenuContextuel});
