@@ -319,7 +319,7 @@ namespace CALRITRA.Belraren.TAI
                     // The remaining rows are renumbered 1..n so numbers stay contiguous and keep
                     // matching list positions.
                     index = 1;
-                    foreach (DataGridViewRow row in (System.Collections.IEnumerable) this.dgvTampons.Rows)
+                    foreach (DataGridViewRow row in this.dgvTampons.Rows)
                     {
                         row.Cells[this.colNumeroTampon.Index].Value = index++;
                     }

@@ -306,10 +306,10 @@ namespace CALRITRA.Belraren.TAI
                 this.txtDescription.Text = this.action.Description;
                 this.grilleConditions.Procedure = this.procedure;
                 this.grilleConditions.Conditions = this.action.Conditions;
-                // HandlingError is cast to the enum and formatted with "d" to get its numeric
+                // HandlingError is formatted with "d" to get its numeric
                 // value, which is used as the combo index; the items of cboHandlingError must
                 // therefore stay in the same order as the enum values, or the wrong mode is shown.
-                this.cboHandlingError.SelectedIndex = Int16.Parse(((ProceduresTraitement.HandlingActionError)this.action.HandlingError).ToString("d"));
+                this.cboHandlingError.SelectedIndex = Int16.Parse(this.action.HandlingError.ToString("d"));
                 this.Text = "Modification";
             }
             else
@@ -341,7 +341,7 @@ namespace CALRITRA.Belraren.TAI
                 Toolbox.SelectValue(this.cboArchivage, "NON");
                 Toolbox.SelectValue(this.cboRestitutionEnvoi, "NON");
 
-                this.cboHandlingError.SelectedIndex = Int16.Parse(((ProceduresTraitement.HandlingActionError)ProceduresTraitement.HandlingActionError.Stop).ToString("d"));
+                this.cboHandlingError.SelectedIndex = Int16.Parse(ProceduresTraitement.HandlingActionError.Stop.ToString("d"));
                 this.Text = "Création";
             }
             // The address-page rule is switched on only now, so loading or defaulting the values

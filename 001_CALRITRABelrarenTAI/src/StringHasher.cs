@@ -11,7 +11,7 @@ internal sealed class StringHasher
             // A null string hashes to zero, while an empty string keeps the starting value.
             if (s != null)
             {
-                hash = unchecked((uint)2166136261L);
+                hash = 2166136261U;
                 for (int i = 0; i < s.Length; i++)
                 {
                     // Each character is folded in with XOR, then multiplied by the 32-bit FNV
