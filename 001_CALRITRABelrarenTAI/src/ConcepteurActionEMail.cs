@@ -121,8 +121,8 @@ namespace CALRITRA.Belraren.TAI
                 this.cboSenderType.SelectedIndex = int.Parse(EmailSenderType.SmtpServer.ToString("d"));
                 this.cboOutlookOption.SelectedIndex = int.Parse(EmailOutlookOption.OpenCreate.ToString("d"));
 
-                // MailPriority.Normal is 0, so a new action starts at normal priority.
-                Toolbox.SelectValue(this.cboImportance, 0);
+                // A new action starts at normal priority.
+                Toolbox.SelectValue(this.cboImportance, (int)MailPriority.Normal);
                 this.grilleConditions.Procedure = this.procedure;
 
                 this.cboHandlingError.SelectedIndex = short.Parse(HandlingActionError.DoNotExecute.ToString("d"));

@@ -276,7 +276,7 @@ namespace CALRITRA.Belraren.TAI
                 this.leverExceptionSysteme(resultat);
                 // With DM_IN_PROMPT the call returns IDOK (1) only when the user confirms. Any
                 // other positive result leaves the previous settings and printer name in place.
-                if (resultat == 1)
+                if (resultat == IDOK)
                 {
                     this.nomImprimante = this.cboImprimante.Text;
                     this.devmode = new byte[tailleDevMode];

@@ -214,7 +214,7 @@ namespace CALRITRA.Belraren.TAI
             afficherCompteRendu(groupe, "", ImageTraitement);
 
             foreach (KeyValuePair<string, string> variable in variables) 
-                afficherCompteRendu(groupe, variable.Key + " = " + variable.Value, 0);
+                afficherCompteRendu(groupe, variable.Key + " = " + variable.Value, ImageInformation);
 
             // Example: 3 variables listed here and 5 present at ActionsBegin means that only
             // indexes 3 and 4 are added there.
@@ -239,7 +239,7 @@ namespace CALRITRA.Belraren.TAI
             if (nVariables == 0)    // Pour protéger si l'événement NewPage n'a pas lui même affiché les variables...
                 afficherCompteRendu(groupe, "", ImageTraitement);
             for (int i = nVariables; i < variables.Count; i++) // Uniquement si NewPage a lui même affiché une partie des variables... ;-)
-                afficherCompteRendu(groupe, variables[i].Key + " = " + variables[i].Value, 0);
+                afficherCompteRendu(groupe, variables[i].Key + " = " + variables[i].Value, ImageInformation);
 
             // Fini ! ;-)
             nVariables = 0;
