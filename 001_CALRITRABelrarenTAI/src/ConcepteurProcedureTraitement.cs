@@ -518,9 +518,7 @@ namespace CALRITRA.Belraren.TAI
         }
 
         /// <summary>
-        /// POINT D'ACCROCHE DES CONCEPTEURS D'ÉTAPES : le seul endroit à compléter quand
-        /// ActionSelectorForm et les ConcepteurAction* rejoignent la compilation. Ouvre le
-        /// concepteur d'une étape, numero = -1 pour en créer une ; rend l'étape créée ou modifiée,
+        /// Ouvre le concepteur d'une étape, numero = -1 pour en créer une ; rend l'étape créée ou modifiée,
         /// null si l'utilisateur a annulé. Les appelants ajoutent une étape nouvelle à
         /// Procedure.Actions si le concepteur ne l'y a pas déjà mise (CreerAction), et remplacent
         /// l'étape modifiée par celle rendue.

@@ -65,7 +65,7 @@ namespace CALRITRA.Belraren.TAI
 		private System.Windows.Forms.CheckBox chkTlsExplicite;
 
 		// ***********************************
-		// ***** Управление формой           *****
+		// ***** Gestion de la fenêtre       *****
 		// ***********************************
 
 		public ServeursFTP(bool selection)
